@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+namespace ProjectLib {
+    public interface IReportable {
+        List<ReportData> ReportData();
+    }
+}

@@ -1,0 +1,42 @@
+/*
+ * Saves a non-null Project array through a FileProjectStore aimed at FileName, then unlocks the
+ * store.
+ */
+using TSSubscriber;
+using CyteBex;
+
+namespace ProjectLib
+{
+    public class ProjectExportTarget:IExportTarget
+    {
+        private string _fileName;
+        public string FileName
+        {
+            set { _fileName = value; }
+            get { return _fileName; }
+        }
+        #region IExportTarget Members
+        public object ReceiveExport(object export)
+        {
+            if (export != null)
+            {
+                // This cast sits outside the try, so an argument that is not a Project array
+                // throws InvalidCastException to the caller.
+                Project[] box = (Project[])export;
+                ProjectManager man = new ProjectManager(box);
+                FileProjectStore store = new FileProjectStore();
+                store.Source = _fileName;
+                try
+                {
+                    store.SaveProject(man);
+                    // Skipped when SaveProject throws, so a failed save makes no unlock call.
+                    store.Unlock((LockInformation)null, true);
+                }
+                catch { }
+            }
+            // Null input comes back as null.
+            return export;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+namespace CyteBex{
+	public interface ILicenseDataView{
+		ILicenseData AddData();
+		ILicenseData EditData( ILicenseData data );
+	}
+}

@@ -1,0 +1,12 @@
+namespace CyteBex
+{
+    /// <summary>
+    /// Limiter times:
+    /// </summary>
+    public enum LimiterTypes
+    {
+        Minutes,
+        Days,
+        Years
+    }
+}

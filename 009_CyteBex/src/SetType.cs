@@ -1,0 +1,5 @@
+namespace CyteBex{
+	public enum SetType{BeforeRuleCheck, AfterRuleCheck}
+		public enum LicenseErrorType{Good, StampExpired, NotValid, RuleFailed}
+
+}
