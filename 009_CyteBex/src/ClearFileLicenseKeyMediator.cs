@@ -73,6 +73,13 @@ namespace CyteBex
  	        return base.CreateKey();
         }
 
+        public string GetKey()
+        {
+            TSKeyContainer container = OpenKey();
+            if (container == null) return string.Empty;
+            return new SecurityCheck().HashToString(container.GetKey());
+        }
+
         public bool Available()
         {
             if (File.Exists (_keyFile)) return true; else return false;

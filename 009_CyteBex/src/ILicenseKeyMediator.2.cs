@@ -5,7 +5,7 @@ namespace CyteBex
 	/// <summary>
 	/// Declares an interface for creating and opening license keys
 	/// </summary>
-	public interface ILicenseKeyMediator
+	public partial interface ILicenseKeyMediator
 	{
 		string KeyLocation{ get; set; }
 		bool Designer{ get; set; }

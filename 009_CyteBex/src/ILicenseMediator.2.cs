@@ -3,13 +3,7 @@ namespace CyteBex
 	/// <summary>
 	/// Declares an interface for creating and opening licencess
 	/// </summary>
-	public interface ILicenseMediator
+	public partial interface ILicenseMediator
 	{
-		ILicenseKeyMediator KeyMediator{ get; set; }
-		object LicenseLocation{ get; set; }
-
-		bool Available();
-		LicenseRuleCollection OpenLicense();
-		bool SaveLicense( LicenseRuleCollection rules );
 	}
 }

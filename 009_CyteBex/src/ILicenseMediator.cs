@@ -5,7 +5,7 @@ namespace CyteBex
 	/// <summary>
 	/// Interface that TSLicense classes shall follow
 	/// </summary>
-	public interface ILicenseMediator  
+	public partial interface ILicenseMediator  
 	{
         /// <summary>
         /// property to bind the KeyMedaitor to

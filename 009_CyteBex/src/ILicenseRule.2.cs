@@ -5,7 +5,7 @@ namespace CyteBex
 	/// Declares the behavior of a license rule.  Inheritors are included to expand 
 	/// the basic rule of LicensePassed
 	/// </summary>
-	public interface ILicenseRule
+	public partial interface ILicenseRule
 	{
 		void Set( SetType type, object data );
 		LicenseCheckResult Passed( LicenseHeader header, System.Type licensedType );

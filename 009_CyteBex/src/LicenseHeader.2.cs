@@ -24,7 +24,7 @@ namespace CyteBex
 	}
 
 	[Serializable()]  
-	public sealed class LicenseHeader
+	public sealed partial class LicenseHeader
 	{
 		//licensing information
 		[XmlAttribute] public System.Guid ID ;
@@ -43,7 +43,6 @@ namespace CyteBex
 	
 		public DateTime LicensePurchased;
 		public DateTime PreStampExpiration;
-		public DateTime LicenseCreated;
 		public DateTime LicenseLastModified;
 		public DateTime LicenseAccessed;
 		public DateTime ProductLastAccessed;
@@ -71,7 +70,7 @@ namespace CyteBex
 
 		public LicenseHeader()
 		{			
-			LicenseCreated = DateTime.Now;
+			LicenseCreated = DateTime.UtcNow;
 			PreStampExpiration = DateTime.Now;
 			TimeSpan addTime = new TimeSpan(15,0,0,0);
 			PreStampExpiration = PreStampExpiration.Add(addTime);
@@ -134,11 +133,6 @@ namespace CyteBex
 				IPHistory.Add(info.IPAddress);
 			if( MACHistory.Contains( info.MACAddress ) == false )
 				MACHistory.Add(info.MACAddress);
-		}
-
-		public override string ToString()
-		{
-			return string.Format("{0}:{1}:{2}:{3}", ID.ToString(), OwnerName, Email, LicenseCreated.ToString());
 		}
 	}
 }

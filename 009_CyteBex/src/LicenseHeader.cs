@@ -9,7 +9,7 @@ namespace CyteBex
     /// <summary>
     /// Special LimceseCOllection item that holds the SHA1 key
     /// </summary>
-    public sealed class LicenseHeader : ILicenseRule
+    public sealed partial class LicenseHeader
     {
         bool _bound = false;
         string _sha1 = String.Empty;
@@ -117,18 +117,11 @@ namespace CyteBex
         }
 
         /// <summary>
-        /// Default required parameterless Ctor
-        /// </summary>
-        public LicenseHeader()
-        {
-        }
-
-        /// <summary>
         /// Ctor that creates and binds to the limceseCOllection
         /// </summary>
         /// <param name="sha1">The SHA1</param>
         /// <param name="asm">The asaaembly key</param>
-        public LicenseHeader(string sha1,string asm)
+        public LicenseHeader(string sha1,string asm) : this()
         {
             SHA1 = sha1;
             _assembly=asm;
@@ -147,7 +140,7 @@ namespace CyteBex
         /// <param name="sha1">The SHA1</param>
         /// <param name="asm">The asaaembly key</param>
         /// <param name="exp">Expiration</param>
-        public LicenseHeader(string sha1, string asm, DateTime exp)
+        public LicenseHeader(string sha1, string asm, DateTime exp) : this()
         {
             SHA1 = sha1;
             _assembly = asm;

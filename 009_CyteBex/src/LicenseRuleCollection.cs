@@ -10,6 +10,7 @@ namespace CyteBex
     /// <summary>
     /// LimceseCOllection of ILimceseRules
     /// </summary>
+    [Serializable, XmlInclude(typeof(LicenseHeader)), XmlInclude(typeof(DateLicenseRule)), XmlInclude(typeof(ScheduleLicenseRule)), XmlInclude(typeof(AssemblyLicenseRule)), XmlInclude(typeof(IdentifierLicenseRule))]
     public sealed class LicenseRuleCollection : ArrayList
     {
         private string _licenseKey=String.Empty;
@@ -46,6 +47,14 @@ namespace CyteBex
         }
 
         /// <summary>
+        /// The license header, always the first item
+        /// </summary>
+        public LicenseHeader Header
+        {
+            get { return this[0] as LicenseHeader; }
+        }
+
+        /// <summary>
         /// Default Ctor
         /// </summary>
         public LicenseRuleCollection()
@@ -62,36 +71,34 @@ namespace CyteBex
         }
 
         /// <summary>
-        /// Will verify the limceseCOllection to the key
+        /// Will verify the rules of the limceseCOllection, combined by the Verifier (AND / OR)
         /// </summary>
+        /// <param name="licensedType">The licensed type the rules check</param>
         /// <returns></returns>
-        public bool Verify()
+        public bool Verify(Type licensedType)
         {
             foreach(object o in this)
             {
-                if(o is LicenseHeader)
-                {
-                    return true;
-                }
-                else if(o is ILicenseRule)
+                if(o is ILicenseRule)
                 {
                     ILicenseRule lr = (ILicenseRule)o;
+                    bool passed = !lr.Passed(Header, licensedType).Failed;
 
-                    if (Verify(lr)) return true;
+                    if (_verifierState == CyteBex.Verifier.AND && passed == false) return false;
+
+                    if (_verifierState == CyteBex.Verifier.OR && passed == true) return true;
                 }
             }
 
-            return false;    
+            return _verifierState == CyteBex.Verifier.AND;
         }
 
-        private bool Verify(ILicenseRule lr)
+        /// <summary>
+        /// Makes a blank limceseCOllection holding only a new header
+        /// </summary>
+        public void BuildStub()
         {
-
-            if (_verifierState == CyteBex.Verifier.AND && lr.Verify() == false) return false;
-
-            if (_verifierState == CyteBex.Verifier.OR && lr.Verify() == true) return true;
-
-            return true;
+            Add(new LicenseHeader());
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 
 namespace CyteBex
@@ -13,6 +14,7 @@ namespace CyteBex
        private LicenseRuleCollection _licRuleCol = null;
        private FileLicenseProvider _provider = null;
        private Type  _licenseType = null;
+       private TSLicenseObject _licenseObject = null;
 
        /// <summary>
        /// License Type
@@ -57,6 +59,47 @@ namespace CyteBex
        }
 
        /// <summary>
+       /// Checks the license through a TSLicenseObject on the provider's mediators:
+       /// reopens the file the provider opened, stamps it on first use and checks its rules.
+       /// A check that throws (e.g. no WMI) ends as not valid.
+       /// </summary>
+       /// <returns>Good or the failure</returns>
+       public LicenseErrorType CheckValidity()
+       {
+           try
+           {
+               // only the file that opened: a blank stub licence has another header ID
+               if (!_licenseObject.LoadLicense() || _licenseObject.Header.ID != LicenseHeader.ID)
+                   return LicenseErrorType.NotValid;
+
+               LicenseErrorType let = _licenseObject.CheckValidity();
+               if (let == LicenseErrorType.Good)
+                   let = _licenseObject.CheckRules();
+               return let;
+           }
+           catch (Exception)
+           {
+               return LicenseErrorType.NotValid;
+           }
+       }
+
+       /// <summary>
+       /// The license data rules keyed by their ID
+       /// </summary>
+       public SortedList Data
+       {
+           get { return _licenseObject.GetData(); }
+       }
+
+       /// <summary>
+       /// The rules of the license, as checked by CheckValidity
+       /// </summary>
+       public LicenseRuleCollection Rules
+       {
+           get { return _licenseObject.Rules; }
+       }
+
+       /// <summary>
        /// Ctor for this class item
        /// </summary>
        /// <param name="fileLicenseProvider">Owner</param>
@@ -69,6 +112,7 @@ namespace CyteBex
             _licRuleCol = rules;
             _licenseKey = licenseString;
             _licenseType = type;
+            _licenseObject = new TSLicenseObject(_provider.License, _provider.Key, type);
         }
 
         #region Implementation of IDisposable

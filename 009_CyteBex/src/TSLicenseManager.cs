@@ -68,7 +68,7 @@ namespace CyteBex
         /// <returns></returns>
         public bool CreateLicenseFile(int minutes)
         {
-            return CreateLicenseFile((double)minutes);
+            return CreateLicenseFile(minutes / 1440.0);
         }
 
 
@@ -81,7 +81,7 @@ namespace CyteBex
         {
             string sha1 = _keyMediator.GetKey().CreateSHA1();
 
-            DateTime exp = DateTime.UtcNow.AddMinutes(days);
+            DateTime exp = DateTime.UtcNow.AddDays(days);
             TimeSpan ts = exp.Subtract(DateTime.UtcNow);
 
             LicenseHeader lh = new LicenseHeader(sha1,_keyMediator.LicensedType.FullName, exp);
@@ -134,6 +134,26 @@ namespace CyteBex
             return isValid;
         }
 
+
+        /// <summary>
+        /// Creates a new key, saves it to the key file
+        /// </summary>
+        /// <returns>The key ID of the new key</returns>
+        public string CreateKeyFile()
+        {
+            _keyMediator.SaveKey(_keyMediator.CreateKey());
+
+            return GetKeyIDString();
+        }
+
+        /// <summary>
+        /// The key ID: the SHA1 of the key
+        /// </summary>
+        /// <returns>hex SHA1 of the key</returns>
+        public string GetKeyIDString()
+        {
+            return _keyMediator.GetKey().CreateSHA1();
+        }
 
         /// <summary>
         /// Default Ctor
