@@ -44,8 +44,8 @@ namespace DordeLor
                         break;
 
                     case 0xF: // WM_PAINT
-                        // Work with Resizing Columns
-                        if (this.View == System.Windows.Forms.View.Details && this.Columns.Count > 0)
+                        // Work with Resizing Columns (not under Mono, where each width set repaints: endless WM_PAINT)
+                        if (this.View == System.Windows.Forms.View.Details && this.Columns.Count > 0 && Type.GetType("Mono.Runtime") == null)
                             this.Columns[this.Columns.Count - 1].Width = -2;
                         break;
                 }

@@ -20,7 +20,7 @@ namespace ProjectBasicReports
         private List<TaskQueryParameter> _parameters;
         private ReportSurfaceControl _rsurface;
 
-        private ReportRenderType _renderType = ReportRenderType.ListView;
+        private ReportRenderType _renderType = ReportRenderType.RenderAsTab;
 
         public AdvancedTaskListReport()
         {

@@ -17,7 +17,7 @@ namespace ProjectBasicReports
         private List<Task> _results;
         private ReportListView<Task> _listView;
         private ReportSurfaceControl _rsurface;
-        private ReportRenderType _renderType = ReportRenderType.LISTVIEW;
+        private ReportRenderType _renderType = ReportRenderType.RenderAsTab;
         private List<TaskQueryParameter> _parameters;
 
 

@@ -17,7 +17,7 @@ namespace ProjectBasicReports
     {
         private WebBrowser _browser;
         private ProjectControls.ReportSurfaceControl _rsurface;
-        private ReportRenderType _renderType = ReportRenderType.LISTVIEW;
+        private ReportRenderType _renderType = ReportRenderType.RenderAsTab;
 
  
         public ProjectActualTaskCostReport() : 

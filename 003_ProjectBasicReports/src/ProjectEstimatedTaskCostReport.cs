@@ -27,7 +27,7 @@ namespace ProjectBasicReports
         public bool Licensed
         { get { return true; } }
 
-        ReportRenderType _renderType = ReportRenderType.Session;
+        ReportRenderType _renderType = ReportRenderType.RenderAsTab;
         public ReportRenderType RenderType
         {
             get { return _renderType; }

@@ -20,7 +20,7 @@ namespace ProjectBasicReports
         private ReportSurfaceControl _rsurface;
         private List<TaskQueryParameter> _parameters;
 
-        private ReportRenderType _renderType = ReportRenderType.ListView;
+        private ReportRenderType _renderType = ReportRenderType.RenderAsTab;
 
         public TaskByDueDateReport()
         {

@@ -20,7 +20,7 @@ namespace ProjectBasicReports
         ReportSurfaceControl _rsurface;
         List<TaskQueryParameter> _parameters;
 
-        private ReportRenderType _renderType = ReportRenderType.ListView;
+        private ReportRenderType _renderType = ReportRenderType.RenderAsTab;
 
         public TaskByLabelReport()
         {
@@ -222,7 +222,7 @@ namespace ProjectBasicReports
                 exporter.ReportName = ReportName;
                 exporter.ProjectManager = manager;
                 exporter.Property = "tags";
-                exporter.PropertyType = typeof(Label);
+                exporter.PropertyType = typeof(ProjectLib.Label);
                 exporter.Export(manager, null, reportables);
                 success = true;
             }

@@ -18,7 +18,7 @@ namespace ProjectBasicReports
         ReportByGroupListView<Task> _listView;
         ReportSurfaceControl _rsurface;
         List<TaskQueryParameter> _parameters;
-        private ReportRenderType _renderType = ReportRenderType.Stop;
+        private ReportRenderType _renderType = ReportRenderType.RenderAsTab;
         #endregion
 
         #region Constructors (1)

@@ -34,13 +34,10 @@ namespace ProjectControls
         }
 
         /// <summary>
-        /// Raises CloseWindow and then calls Close. Close fires FormClosed, which raises
-        /// CloseWindow again, so handlers see two calls when the window is closed from the toolbar.
+        /// Calls Close, whose FormClosed raises CloseWindow once.
         /// </summary>
         private void ButtonClose_Click(object sender, EventArgs e)
         {
-            if (evtCloseWindow != null)
-                evtCloseWindow(this, new EventArgs());
             this.Close();
         }
     }

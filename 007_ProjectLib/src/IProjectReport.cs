@@ -4,9 +4,9 @@ using TSSubscriber;
 
 namespace ProjectLib {
     public enum ReportRenderType {
-        TabRender, 
-        WindowRender,
-		CustomRender
+        RenderAsTab, 
+        RenderAsWindow,
+		RenderNative
     }
 
     public interface IProjectReport {

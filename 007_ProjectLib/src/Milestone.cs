@@ -143,7 +143,7 @@ namespace ProjectLib
             foreach (KeyValuePair<Guid, Task> pair in _taskList)
             {
                 Task t = pair.Value;
-                t.MilestoneId = this.Id; 
+                if (t.MilestoneId != this.Id) t.MilestoneId = this.Id; 
                 list.Add(t);
             }
 

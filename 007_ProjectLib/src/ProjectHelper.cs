@@ -159,7 +159,7 @@ namespace ProjectLib
             {
                 StringBuilder builder = new StringBuilder();
                 string owner = "";
-                User u = _manager.Users[task.AssignedUserID];
+                User u = _manager.Users.ContainsKey(task.AssignedUserID) ? _manager.Users[task.AssignedUserID] : null;
                 if(null != u)
                 {
                     owner = u.ToString();

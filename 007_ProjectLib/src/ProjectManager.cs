@@ -82,7 +82,7 @@ namespace ProjectLib {
 		public void GetLicense() {
 			try {
 				_license = (TSLicense) (LicenseManager.Validate( typeof(ProjectManager), this ));
-				if( _license.CheckValidity() != LicenseErrorType.Valid ) _license = null;
+				if( _license.CheckValidity() != LicenseErrorType.Good ) _license = null;
 			}
 			catch( LicenseException ) {
 				_license = null;
@@ -133,6 +133,8 @@ namespace ProjectLib {
 			foreach( Task task in taskList ) {
 				task.ResetID();
 			}
+			milestone.TaskList.Clear();
+			foreach( Task task in taskList ) milestone.TaskList.Add( task.Id, task );
 		}
 
 		private void resetMilestoneID( Project project ) {
@@ -142,6 +144,8 @@ namespace ProjectLib {
 				milestone.ResetID();
 				resetTaskID( milestone );
 			}
+			project.Milestones.Clear();
+			foreach( Milestone milestone in milestoneList ) project.Milestones.Add( milestone.Id, milestone );
 
 		}
 
@@ -279,8 +283,6 @@ namespace ProjectLib {
 			foreach( KeyValuePair <Guid, User> userPair in manager.Users ) {
 				User user = userPair.Value;
 
-				user.DefaultUser = false;
-
 				if( !copy ) {
 					if( _users.ContainsKey( user.Id ) ) {
 						User user2 = _users[user.Id];
@@ -298,6 +300,9 @@ namespace ProjectLib {
 					user.ResetID();
 					_users.Add( user.Id, user );
 				}
+
+				// cleared after the comparison, as clearing it touches the user
+				user.DefaultUser = false;
 			}
 		}
 

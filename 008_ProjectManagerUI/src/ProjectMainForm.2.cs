@@ -54,7 +54,7 @@ namespace ProjectManagerUI
             {
                 License = (TSLicense)System.ComponentModel.LicenseManager.Validate(typeof(ProjectMainForm), this);
                 LicenseErrorType e = License.CheckValidity();
-                if (LicenseErrorType.Valid != e)
+                if (LicenseErrorType.Good != e)
                     License = null;
             }
             catch (LicenseException)

@@ -11,10 +11,10 @@ using MiroZa;
 
 using DordeLor;
 using TSSubscriber;
+using Label = System.Windows.Forms.Label;
 
 namespace ProjectManagerUI
 {
-    [LicenseProvider(typeof(FileLicenseProvider))]
 	public partial class ProjectMainForm : Form, ISubscriber
 	{
         private StatusStrip statusStripMainForm;
@@ -225,6 +225,59 @@ namespace ProjectManagerUI
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        private void refreshToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            refreshProjectManager();
+        }
+
+        private void seeLockInformationToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            LockInformation info = _projectStore.LockInfo;
+            if (null == info)
+                MessageBox.Show(Localizer.Instance.Translate("The file is not locked."));
+            else
+                MessageBox.Show(string.Format(Localizer.Instance.Translate("Locked by {0} ({1}) since {2}."), info.MachineName, info.IPAddress, info.LockTime),
+                    Localizer.Instance.Translate("Lock Information"));
+        }
+
+        private void releaseLockToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            LockInformation info = _projectStore.LockInfo;
+            if (null == info)
+                return;
+            if (DialogResult.OK == MessageBox.Show(Localizer.Instance.Translate("Are you sure you want to release the lock on this file?"), Localizer.Instance.Translate("Release Lock"), MessageBoxButtons.OKCancel))
+            {
+                _projectStore.Unlock(info, true);
+                loadProjectManager();
+            }
+        }
+
+        private void onLineHelpToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            Help.ShowHelp(this, helpProvider1.HelpNamespace);
+        }
+
+        private void checkOutProVersionToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            goToBuyPage();
+        }
+
+        private void toolStripMenuItemChangeTasks_Click(object sender, System.EventArgs e)
+        {
+            if (null == _manager)
+                return;
+            List<Task> tasks = new List<Task>();
+            foreach (ListViewItem item in listViewTasks.SelectedItems)
+                tasks.Add(item.Tag as Task);
+            BulkChangeManager bulkChange = new BulkChangeManager();
+            bulkChange.Manager = _manager;
+            if (tasks.Count > 0 && bulkChange.BulkChange(typeof(Task), tasks))
+            {
+                refreshMilestoneList(_manager.CurrentProject, true);
+                RefreshReports();
+            }
         }
     }
 }

@@ -55,7 +55,7 @@ namespace ProjectManagerUI
                     {
                         string site = Properties.Settings.Default.Website;
                         string link = "http://www.projects.example/downloads.html";
-                        Process.Start(link);
+                        openSite(link);
                     }
 
                 }
@@ -293,25 +293,37 @@ namespace ProjectManagerUI
             goToHomePage();
         }
 
+        /// <summary>
+        /// Opens a web page in the system's browser. Mono on Linux passes no URL to a browser
+        /// through Process.Start(url), so there the page is handed to xdg-open.
+        /// </summary>
+        private static void openSite(string site)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", site);
+            else
+                Process.Start(site);
+        }
+
         private static void goToBuyPage()
         {
             string link = "http://www.projects.example/buy.html";
             string site = link;
-            Process.Start(site);
+            openSite(site);
         }
 
         private static void goToHomePage()
         {
             string link = "http://www.projects.example";
             string site = link;
-            Process.Start(site);
+            openSite(site);
         }
 
         private void supportAndForumToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string link = "http://www.projects.example/support.html";
             string site = link;
-            Process.Start(site);
+            openSite(site);
         }
 
         private void listViewTasks_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
@@ -661,6 +673,20 @@ namespace ProjectManagerUI
             refreshMilestoneList(_manager.CurrentProject, true);
         }
 
+        private void comboBoxNoteLabels_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBoxNoteLabels.SelectedIndex == 0)
+            {
+                _labelNoteFilter = null;
+            }
+            else
+            {
+                _labelNoteFilter = comboBoxNoteLabels.SelectedItem as ProjectLib.Label;
+            }
+
+            refreshNoteList();
+        }
+
         private void addLabelToProjectOperation()
         {
             if (null == _manager)
@@ -687,6 +713,35 @@ namespace ProjectManagerUI
         private void labelItToolStripMenuItemLabelProject_Click(object sender, EventArgs e)
         {
             addLabelToProjectOperation();
+        }
+
+        private void toolStripButtonNoteLabel_Click(object sender, EventArgs e)
+        {
+            addLabelToNoteOperation();
+        }
+
+        private void addLabelToNoteOperation()
+        {
+            if (null == _manager)
+                return;
+
+            if (null != _manager.CurrentNote)
+            {
+                FormLabelSelect selectForm = new FormLabelSelect();
+                selectForm.Manager = _manager;
+
+                // set the possible selection
+                selectForm.SetSelection(_manager.CurrentNote);
+
+                if (selectForm.ShowDialog() == DialogResult.OK)
+                {
+                    selectForm.ApplySelection(_manager.CurrentNote);
+
+                    refreshNoteList();
+                    refreshLabelForm();
+                    refreshLabelFilterCombos();
+                }
+            }
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
