@@ -43,6 +43,7 @@ namespace ProjectLib
 					{
 					}
 				}
+				store.Unlock(false);
 				
 				if (importManager != null)
 				{

@@ -56,8 +56,8 @@ namespace ProjectLib
         {
             Project[] p =  { manager.CurrentProject };
             
-            if (null != _target)
-                _target.ReceiveExport(p);
+            if (null != target && null != p[0])
+                target.ReceiveExport(p);
 
             return p;
         }

@@ -3,6 +3,7 @@ using System.Text;
 using System.Collections;
 using System.IO;
 using System.Diagnostics;
+using System.Security;
 
 using System.Windows.Forms;
 
@@ -69,8 +70,8 @@ namespace ProjectLib
                     sb.AppendLine("<?xml version=\"1.0\"?>");
                     sb.AppendLine("<rss version=\"2.0\">");
                     sb.AppendLine("<channel>");
-                    sb.AppendFormat("<title>{0}</title>\n", cProject.ProjectName);
-                    sb.AppendFormat("<description>{0}</description>\n", cProject.ProjectMission);
+                    sb.AppendFormat("<title>{0}</title>\n", SecurityElement.Escape(cProject.ProjectName));
+                    sb.AppendFormat("<description>{0}</description>\n", SecurityElement.Escape(cProject.ProjectMission));
                     sb.AppendFormat("<link>{0}</link>\n", "http://www.projectfeed.example");
 
                     foreach (Milestone milestone in milestones)
@@ -79,7 +80,7 @@ namespace ProjectLib
                             continue;  // Do not process archived items.
 
                         sb.AppendLine("<item>");
-                        sb.AppendFormat("<title>{0}</title>\n", milestone.ToString());
+                        sb.AppendFormat("<title>{0}</title>\n", SecurityElement.Escape(milestone.ToString()));
                         sb.AppendLine("<description>");
                         sb.AppendLine("&lt;h1&gt;Tasks&lt;/h1&gt;");
                         sb.AppendLine("&lt;ul&gt;");
@@ -87,8 +88,8 @@ namespace ProjectLib
                         foreach (Task task in tasks)
                         {
                             sb.AppendFormat("&lt;li&gt;{0} - Due on: {1} - Completed: {2}&lt;/li&gt;\n",
-                                task.TaskName, task.Due.ToShortDateString(), task.Completed.ToString());
-                            sb.AppendFormat("&lt;p&gt;Notes: {0}&lt;/p&gt;\n", task.Notes);
+                                SecurityElement.Escape(task.TaskName), task.Due.ToShortDateString(), task.Completed.ToString());
+                            sb.AppendFormat("&lt;p&gt;Notes: {0}&lt;/p&gt;\n", SecurityElement.Escape(task.Notes));
                         }
 
                         sb.AppendLine("&lt;/ul&gt;");
