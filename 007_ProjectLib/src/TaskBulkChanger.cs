@@ -55,7 +55,7 @@ namespace ProjectLib
                         {
                             if(!dlg.RemoveLabels)
                             {
-                                task.Labels.Add(label);
+                                task.AddLabel(label);
                             }
                             else
                             {
