@@ -325,6 +325,7 @@ namespace ProjectManagerUI
                         string rating = projectHelper.GetRatingString(item, Properties.Settings.Default.LowRatingValue, Properties.Settings.Default.HighRatingValue);
                         viewItem.SubItems.Add(rating);
                         viewItem.Tag = item;
+                        viewItem.UseItemStyleForSubItems = false;   // the rating cell is coloured by listViewTasks_DrawSubItem
 
                         if (item.Completed)
                         {

@@ -337,33 +337,38 @@ namespace ProjectManagerUI
                 Task task = e.Item.Tag as Task;
                 if (null != task)
                 {
+                    Color color;
                     if (task.Completed == false)
                     {
                         if ((decimal)task.Rating >= Properties.Settings.Default.HighRatingValue)
                         {
-                            e.SubItem.BackColor = Properties.Settings.Default.HighestRatingColor;
+                            color = Properties.Settings.Default.HighestRatingColor;
                         }
                         else if (task.Rating > 0)
                         {
-                            e.SubItem.BackColor = Properties.Settings.Default.HighRatingColor;
+                            color = Properties.Settings.Default.HighRatingColor;
                         }
                         else if ((decimal)task.Rating <= Properties.Settings.Default.LowRatingValue)
                         {
-                            e.SubItem.BackColor = Properties.Settings.Default.LowestRatingColor;
+                            color = Properties.Settings.Default.LowestRatingColor;
                         }
                         else if (task.Rating < 0)
                         {
-                            e.SubItem.BackColor = Properties.Settings.Default.LowRatingColor;
+                            color = Properties.Settings.Default.LowRatingColor;
                         }
                         else
                         {
-                            e.SubItem.BackColor = Properties.Settings.Default.NormalRatingColor;
+                            color = Properties.Settings.Default.NormalRatingColor;
                         }
                     }
                     else
                     {
-                        e.SubItem.BackColor = Color.WhiteSmoke;
+                        color = Color.WhiteSmoke;
                     }
+
+                    // Mono repaints on every BackColor set, so set it only when it changes
+                    if (e.SubItem.BackColor != color)
+                        e.SubItem.BackColor = color;
 
 
 
@@ -560,17 +565,17 @@ namespace ProjectManagerUI
 
             if (labelList.Count > 0)
             {
-                if (null != _labelFilter)
+                if (labelList.Contains(_labelFilter))
                     comboBoxTaskLabels.SelectedItem = _labelFilter;
                 else
                     comboBoxTaskLabels.SelectedIndex = 0;
 
-                if (null != _labelMilestoneFilter)
+                if (labelList.Contains(_labelMilestoneFilter))
                     comboBoxMilestoneLabels.SelectedItem = _labelMilestoneFilter;
                 else
                     comboBoxMilestoneLabels.SelectedIndex = 0;
 
-                if (null != _labelNoteFilter)
+                if (labelList.Contains(_labelNoteFilter))
                     comboBoxNoteLabels.SelectedItem = _labelNoteFilter;
                 else
                     comboBoxNoteLabels.SelectedIndex = 0;
