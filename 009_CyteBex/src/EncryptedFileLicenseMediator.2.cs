@@ -6,7 +6,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 namespace CyteBex
 {
     /// <summary>Encrypted file mediator class.</summary>
-    public sealed partial class EncryptedFileLicenseMediator : LicenseFileMediator, ILicenseMediator
+    public sealed class EncryptedFileLicenseMediator : LicenseFileMediator, ILicenseMediator
     {
         #region Local Variables
 

@@ -5,7 +5,7 @@ namespace CyteBex
 	/// <summary>
 	/// Interface that TSLicense classes shall follow
 	/// </summary>
-	public partial interface ILicenseMediator  
+	public interface ILicenseMediator  
 	{
         /// <summary>
         /// property to bind the KeyMedaitor to
