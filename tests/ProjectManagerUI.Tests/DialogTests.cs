@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Windows.Forms;
 using ProjectLib;
@@ -36,72 +35,17 @@ namespace ProjectManagerUI.Tests
 
         private T Field<T>(string name)
         {
-            return (T)typeof(ProjectMainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form);
+            return TestHelper.Get<T>(_form, name);
         }
 
         private void Call(string method)
         {
-            typeof(ProjectMainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, null);
+            TestHelper.Call(_form, method);
         }
 
         private T Run<T>(string operation, Action<T> fill, DialogResult result) where T : Form
         {
-            return Run<T>(() => Call(operation), fill, result);
-        }
-
-        /// <summary>
-        /// Runs a main form operation; the first T it opens is handed to fill and then closed with
-        /// result. A message box has its text recorded and is closed, so nothing is left waiting.
-        /// Returns the T seen, or null; a failure inside fill cancels the dialog and is rethrown.
-        /// </summary>
-        private T Run<T>(Action operation, Action<T> fill, DialogResult result) where T : Form
-        {
-            T seen = null;
-            Exception failure = null;
-            Timer timer = new Timer();
-            timer.Interval = 20;
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open == _form || !open.Visible || !open.Modal)
-                        continue;
-                    // Mono's message box is a form holding its text in msgbox_text.
-                    FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null)
-                    {
-                        _messages.Add((string)text.GetValue(open));
-                        open.DialogResult = DialogResult.OK;
-                    }
-                    else if (open is T && seen == null)
-                    {
-                        seen = (T)open;
-                        try
-                        {
-                            if (fill != null)
-                                fill(seen);
-                            open.DialogResult = result;
-                        }
-                        catch (Exception e)
-                        {
-                            failure = e;
-                            open.DialogResult = DialogResult.Cancel;
-                        }
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                operation();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            if (failure != null)
-                ExceptionDispatchInfo.Capture(failure).Throw();
-            return seen;
+            return TestHelper.Run(() => Call(operation), fill, result, _messages);
         }
 
         private Milestone AddMilestone(string name, DateTime due)
@@ -267,8 +211,7 @@ namespace ProjectManagerUI.Tests
             DateTime due = new DateTime(2030, 3, 4);
 
             // The double-click reaches the operation through the list's own event.
-            MethodInfo onDoubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            Run<FormMilestone>(() => onDoubleClick.Invoke(list, new object[] { EventArgs.Empty }), d =>
+            TestHelper.Run<FormMilestone>(() => TestHelper.Call(list, "OnDoubleClick", EventArgs.Empty), d =>
             {
                 Assert.Equal("M1", d.textBoxName.Text);
                 Assert.Equal("old", d.textBoxTag.Text);

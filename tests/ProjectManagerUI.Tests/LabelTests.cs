@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using ProjectLib;
 using ProjectManagerUI;
@@ -51,12 +49,12 @@ namespace ProjectManagerUI.Tests
 
         private T Field<T>(string name)
         {
-            return (T)typeof(ProjectMainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form);
+            return TestHelper.Get<T>(_form, name);
         }
 
         private void Call(string method)
         {
-            typeof(ProjectMainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, null);
+            TestHelper.Call(_form, method);
         }
 
         // the task dialog always gives a task a complexity
@@ -74,7 +72,7 @@ namespace ProjectManagerUI.Tests
 
         private static void DoubleClick(Control control)
         {
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            TestHelper.Call(control, "OnDoubleClick", EventArgs.Empty);
         }
 
         /// <summary>
@@ -83,39 +81,7 @@ namespace ProjectManagerUI.Tests
         /// </summary>
         private bool LabelIt(string operation, Action<CheckedListBox> fill, DialogResult result)
         {
-            bool seen = false;
-            Exception failure = null;
-            Timer timer = new Timer();
-            timer.Interval = 20;
-            timer.Tick += delegate
-            {
-                FormLabelSelect dlg = Application.OpenForms.OfType<FormLabelSelect>().FirstOrDefault(f => f.Visible);
-                if (dlg == null || seen)
-                    return;
-                seen = true;
-                try
-                {
-                    fill(Find<CheckedListBox>(dlg, "checkedListBoxLabels"));
-                    dlg.DialogResult = result;
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                    dlg.DialogResult = DialogResult.Cancel;
-                }
-            };
-            timer.Start();
-            try
-            {
-                Call(operation);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            if (failure != null)
-                ExceptionDispatchInfo.Capture(failure).Throw();
-            return seen;
+            return TestHelper.Run<FormLabelSelect>(() => Call(operation), d => fill(Find<CheckedListBox>(d, "checkedListBoxLabels")), result) != null;
         }
 
         private FormLabels OpenLabelManager()

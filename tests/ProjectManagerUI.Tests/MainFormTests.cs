@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ProjectLib;
@@ -82,11 +81,11 @@ namespace ProjectManagerUI.Tests
 
         private ProjectManager Manager => Get<ProjectManager>("_manager");
 
-        private T Get<T>(string field) => (T)typeof(ProjectMainForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form);
+        private T Get<T>(string field) => TestHelper.Get<T>(_form, field);
 
-        private object Call(string method, params object[] args) => typeof(ProjectMainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, args);
+        private object Call(string method, params object[] args) => TestHelper.Call(_form, method, args);
 
-        private void Click(string handler) => Call(handler, _form, EventArgs.Empty);
+        private void Click(string handler) => TestHelper.Click(_form, handler);
 
         private Milestone Milestone(string name) => Manager.CurrentProject.Milestones.Values.First(m => m.Name == name);
 
@@ -109,56 +108,15 @@ namespace ProjectManagerUI.Tests
         }
 
         /// <summary>
-        /// Runs action, answering each modal dialog: a message box with button (or its only one),
+        /// Runs action, answering each modal dialog: a message box with button (or its first one),
         /// Mono's file dialog with path (Cancel when null). Returns "file:" and a file dialog's
         /// title, or a message box's caption "|" text.
         /// </summary>
-        private static List<string> Answer(Action action, string button = "OK", string path = null)
+        private static List<string> Answer(Action action, DialogResult button = DialogResult.OK, string path = null)
         {
             List<string> shown = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>();
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Modal || !f.Visible || !seen.Add(f))
-                            continue;
-                        List<Control> all = All(f).ToList();
-                        List<Button> buttons = all.OfType<Button>().ToList();
-                        if (buttons.Any(b => b.Text == "Save" || b.Text == "Open"))
-                        {
-                            shown.Add("file:" + f.Text);
-                            if (path == null)
-                                buttons.First(b => b.Text == "Cancel").PerformClick();
-                            else
-                            {
-                                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                                buttons.First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-                            }
-                            continue;
-                        }
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        shown.Add(f.Text + "|" + (text == null ? "" : text.GetValue(f)));
-                        (buttons.FirstOrDefault(b => b.Text == button) ?? buttons.First()).PerformClick();
-                    }
-                };
-                timer.Start();
-                action();
-            }
+            TestHelper.Run<Form>(action, null, button, shown, "{0}|{1}", path);
             return shown;
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (Control x in All(k))
-                    yield return x;
-            }
         }
 
         [Fact]
@@ -215,6 +173,7 @@ namespace ProjectManagerUI.Tests
             Assert.Equal(new[] { "urgent", "Highest" }, new[] { sketch.SubItems[1].Text, sketch.SubItems[2].Text });
             Assert.True(tasks.Items.Cast<ListViewItem>().Single(i => i.Checked).Group == tasks.Groups[1]);
 
+            sketch.Selected = true;
             Get<TextBox>("textBoxTaskNotes").Text = "first";
             Assert.Equal("first", Manager.CurrentTask.Notes);
             Assert.Equal("4", Get<System.Windows.Forms.Label>("labelRating").Text);
@@ -375,9 +334,9 @@ namespace ProjectManagerUI.Tests
                 : Milestone("Design").TaskList.Count;
             int before = count();
 
-            Assert.Single(Answer(() => Call(operation), "Cancel"));
+            Assert.Single(Answer(() => Call(operation), DialogResult.Cancel));
             Assert.Equal(before, count());
-            Answer(() => Call(operation), "OK");
+            Answer(() => Call(operation), DialogResult.OK);
             Assert.Equal(before - 1, count());
         }
 
@@ -508,13 +467,6 @@ namespace ProjectManagerUI.Tests
             return Process.Start(info);
         }
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 60 && !done(); i++)
-                System.Threading.Thread.Sleep(500);
-            Assert.True(done());
-        }
-
         private static bool WindowShown(string title)
         {
             Process search = Process.Start(new ProcessStartInfo("xdotool", "search --name \"" + title + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
@@ -537,7 +489,7 @@ namespace ProjectManagerUI.Tests
 
             // the first start saves its settings file (the version check date) under home
             Process program = StartProgram(dir, home, _file);
-            WaitFor(() => Directory.GetFiles(home, "user.config", SearchOption.AllDirectories).Any(f => File.ReadAllText(f).Contains("</configuration>")));
+            Assert.True(TestHelper.WaitFor(() => Directory.GetFiles(home, "user.config", SearchOption.AllDirectories).Any(f => File.ReadAllText(f).Contains("</configuration>")), 30000));
             program.Kill();
             program.WaitForExit();
             File.Delete(_file + ".lck");
@@ -553,7 +505,7 @@ namespace ProjectManagerUI.Tests
             program = StartProgram(dir, home, _file);
             try
             {
-                WaitFor(() => WindowShown("Administrador de proyectos .NET Personal"));
+                Assert.True(TestHelper.WaitFor(() => WindowShown("Administrador de proyectos .NET Personal"), 30000));
             }
             finally
             {

@@ -7,8 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ProjectLib;
 using ProjectManagerUI;
@@ -45,7 +43,7 @@ namespace ProjectManagerUI.Tests
             Update.Default.Save();
             Environment.SetEnvironmentVariable("STUB_OPEN_LOG", _openedLog);
             _form = TestHelper.CreateMainForm();
-            _manager = Get<ProjectManager>(_form, "_manager");
+            _manager = TestHelper.Get<ProjectManager>(_form, "_manager");
         }
 
         public void Dispose()
@@ -69,68 +67,14 @@ namespace ProjectManagerUI.Tests
             return Path.Combine(dir.FullName, "stubs");
         }
 
-        private static T Get<T>(object owner, string name)
+        private void Click(string handler)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            TestHelper.Click(_form, handler);
         }
 
-        private void Call(string method)
-        {
-            typeof(ProjectMainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(_form, new object[] { this, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs action while a timer answers the modal windows it opens: a Mono message box has its
-        /// text recorded and is closed with answer; the first other dialog is handed to fill, which
-        /// closes it.
-        /// </summary>
         private T Run<T>(Action action, Action<T> fill, DialogResult answer) where T : Form
         {
-            T seen = null;
-            Timer timer = new Timer();
-            timer.Interval = 20;
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open == _form || !open.Visible || !open.Modal)
-                        continue;
-                    FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null)
-                    {
-                        _messages.Add((string)text.GetValue(open));
-                        open.DialogResult = answer;
-                    }
-                    else if (open is T && seen == null && fill != null)
-                    {
-                        seen = (T)open;
-                        fill(seen);
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return seen;
-        }
-
-        /// <summary>Pumps messages until the condition holds or the time passes.</summary>
-        private static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return condition();
+            return TestHelper.Run(action, fill, answer, _messages);
         }
 
         private string[] Opened()
@@ -167,13 +111,13 @@ namespace ProjectManagerUI.Tests
 
         private void CheckForUpdates(DialogResult answer)
         {
-            BackgroundWorker worker = Get<BackgroundWorker>(_form, "backgroundWorkerVersionCheck");
-            Assert.True(WaitFor(() => !worker.IsBusy));
+            BackgroundWorker worker = TestHelper.Get<BackgroundWorker>(_form, "backgroundWorkerVersionCheck");
+            Assert.True(TestHelper.WaitFor(() => !worker.IsBusy));
             Run<Form>(() =>
             {
-                Call("checkForUpdatesToolStripMenuItem_Click");
-                Assert.True(WaitFor(() => !worker.IsBusy));
-                WaitFor(() => _messages.Count > 0, 1000);
+                Click("checkForUpdatesToolStripMenuItem_Click");
+                Assert.True(TestHelper.WaitFor(() => !worker.IsBusy));
+                TestHelper.WaitFor(() => _messages.Count > 0, 1000);
             }, null, answer);
         }
 
@@ -187,7 +131,7 @@ namespace ProjectManagerUI.Tests
         [Fact]
         public void SettingsOkSavesTheValuesAndTheMainWindowAppliesThem()
         {
-            FormSettings dlg = Run<FormSettings>(() => Call("settingsToolStripMenuItem_Click"), d =>
+            FormSettings dlg = Run<FormSettings>(() => Click("settingsToolStripMenuItem_Click"), d =>
             {
                 Assert.Same(_manager, d.ProjectManager);
                 Assert.Equal(5m, ((NumericUpDown)Find(d, "numericUpDownAutoSaveTime")).Value);
@@ -219,8 +163,8 @@ namespace ProjectManagerUI.Tests
             Assert.Equal(Color.Blue.ToArgb(), s.LowestRatingColor.ToArgb());
             Assert.Equal("en-US", s.Language);
 
-            Timer autoSave = Get<Timer>(_form, "timerAutoSave");
-            Timer refresh = Get<Timer>(_form, "_refreshTimer");
+            Timer autoSave = TestHelper.Get<Timer>(_form, "timerAutoSave");
+            Timer refresh = TestHelper.Get<Timer>(_form, "_refreshTimer");
             Assert.Equal(600000, autoSave.Interval);
             Assert.False(autoSave.Enabled);
             Assert.Equal(30000, refresh.Interval);
@@ -231,7 +175,7 @@ namespace ProjectManagerUI.Tests
         [Fact]
         public void SettingsCancelKeepsTheSavedValues()
         {
-            Run<FormSettings>(() => Call("settingsToolStripMenuItem_Click"), d =>
+            Run<FormSettings>(() => Click("settingsToolStripMenuItem_Click"), d =>
             {
                 ((CheckBox)Find(d, "checkBoxAutoSave")).Checked = false;
                 ((NumericUpDown)Find(d, "numericUpDownAutoSaveTime")).Value = 10;
@@ -241,7 +185,7 @@ namespace ProjectManagerUI.Tests
             Settings.Default.Reload();
             Assert.True(Settings.Default.AutoSaveEnabled);
             Assert.Equal(5m, Settings.Default.AutoSaveTime);
-            Assert.Equal(300000, Get<Timer>(_form, "timerAutoSave").Interval);
+            Assert.Equal(300000, TestHelper.Get<Timer>(_form, "timerAutoSave").Interval);
         }
 
         #endregion
@@ -339,7 +283,7 @@ namespace ProjectManagerUI.Tests
         [Fact]
         public void AboutShowsTheProgramNameAndVersion()
         {
-            MainAboutBox about = Run<MainAboutBox>(() => Call("aboutToolStripMenuItem_Click"), d =>
+            MainAboutBox about = Run<MainAboutBox>(() => Click("aboutToolStripMenuItem_Click"), d =>
             {
                 FileVersionInfo info = FileVersionInfo.GetVersionInfo(typeof(MainAboutBox).Assembly.Location);
                 Assert.Equal(info.ProductName, Find(d, "labelProductName").Text);
@@ -375,7 +319,7 @@ namespace ProjectManagerUI.Tests
 
             CheckForUpdates(DialogResult.Yes);
 
-            Assert.True(WaitFor(() => Opened().Length > 0));
+            Assert.True(TestHelper.WaitFor(() => Opened().Length > 0));
             Assert.Equal("browser http://www.projects.example/downloads.html", Opened().Single());
         }
 
@@ -406,13 +350,13 @@ namespace ProjectManagerUI.Tests
             DateTime last = DateTime.Today.AddDays(-daysAgo);
             Update.Default.VersionLastChecked = last;
             Update.Default.Save(); // the start reloads the saved values
-            BackgroundWorker worker = Get<BackgroundWorker>(_form, "backgroundWorkerVersionCheck");
-            Assert.True(WaitFor(() => !worker.IsBusy));
+            BackgroundWorker worker = TestHelper.Get<BackgroundWorker>(_form, "backgroundWorkerVersionCheck");
+            Assert.True(TestHelper.WaitFor(() => !worker.IsBusy));
 
             Run<Form>(() =>
             {
-                Call("ProjectMainForm_Load");
-                WaitFor(() => !worker.IsBusy && _messages.Count > 0, 2000);
+                Click("ProjectMainForm_Load");
+                TestHelper.WaitFor(() => !worker.IsBusy && _messages.Count > 0, 2000);
             }, null, DialogResult.No);
 
             Assert.Equal(checks ? 1 : 0, _messages.Count);
@@ -427,18 +371,18 @@ namespace ProjectManagerUI.Tests
         [InlineData("checkOutProVersionToolStripMenuItem_Click", "browser http://www.projects.example/buy.html")]
         public void WebLinksReachTheBrowser(string handler, string opened)
         {
-            Call(handler);
+            Click(handler);
 
-            Assert.True(WaitFor(() => Opened().Length > 0));
+            Assert.True(TestHelper.WaitFor(() => Opened().Length > 0));
             Assert.Equal(opened, Opened().Single());
         }
 
         [Fact]
         public void OnlineHelpOpensTheHelpFileInTheHelpViewer()
         {
-            Call("onLineHelpToolStripMenuItem_Click");
+            Click("onLineHelpToolStripMenuItem_Click");
 
-            Assert.True(WaitFor(() => Opened().Length > 0));
+            Assert.True(TestHelper.WaitFor(() => Opened().Length > 0));
             string help = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "projectmanager.chm");
             Assert.Equal("help " + help, Opened().Single());
         }
