@@ -274,10 +274,7 @@ namespace ProjectManagerUI
             BulkChangeManager bulkChange = new BulkChangeManager();
             bulkChange.Manager = _manager;
             if (tasks.Count > 0 && bulkChange.BulkChange(typeof(Task), tasks))
-            {
-                refreshMilestoneList(_manager.CurrentProject, true);
-                RefreshReports();
-            }
+                Signal(this, typeof(BulkChangeManager), null);
         }
     }
 }
