@@ -26,7 +26,7 @@ namespace ProjectLib
 			}
 			catch
 			{
-				return 0;
+				return String.Compare(x, y);
 			}
 		}
 

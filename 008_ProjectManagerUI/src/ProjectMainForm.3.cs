@@ -665,6 +665,7 @@ namespace ProjectManagerUI
 				_projectStore.Unlock(false);
 				_projectStore.Source = _filename;
 				_readOnly = false;
+				_locked = false;
 				this.setReadOnlyMode();
 				this.saveProjectManager(false);  // In case any changes, save them first.
 				loadProjectManager();			// load new file
@@ -688,6 +689,7 @@ namespace ProjectManagerUI
 				// if current project save it first.
 				this.saveProjectManager(false);   // save without nag screen
 				_filename = saveFileDialog1.FileName;
+				_projectStore.Unlock(false);
 				_projectStore.Source = _filename;
 				toolStripStatusLabelFile.Text = _filename;
 				// create new project manager.

@@ -372,6 +372,7 @@ namespace ProjectManagerUI.Tests
             Answer(() => Click("newToolStripMenuItem_Click"), path: fresh);
             Assert.Equal("Default Project", Manager.CurrentProject.ProjectName);
             Assert.Equal("Default Project", SavedName(fresh));
+            Assert.False(File.Exists(_file + ".lck"));
         }
 
         [Fact]
@@ -437,6 +438,21 @@ namespace ProjectManagerUI.Tests
             Answer(() => Click("releaseLockToolStripMenuItem_Click"));
             Assert.EndsWith("Edit Mode", Get<ToolStripStatusLabel>("toolStripStatusLabelFile").Text);
             Assert.False(holder.HasLock());
+        }
+
+        [Fact]
+        public void SaveAsFromALockedFileSavesItsProjectsToTheNewFile()
+        {
+            _file = TestHelper.NewProjectFile(Fill);
+            FileProjectStore holder = new FileProjectStore();
+            holder.Source = _file;
+            holder.LoadProject();   // takes the .lck
+            Answer(() => _form = TestHelper.CreateMainForm(_file));
+
+            string copy = Path.Combine(Path.GetDirectoryName(_file), "copy.pmd");
+            Answer(() => Click("saveAsToolStripMenuItem_Click"), path: copy);
+            Assert.EndsWith("Edit Mode", Get<ToolStripStatusLabel>("toolStripStatusLabelFile").Text);
+            Assert.Equal(2, Get<ListView>("milestoneListView1").Items.Count);
         }
 
         [Fact]

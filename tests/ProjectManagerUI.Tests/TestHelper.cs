@@ -116,6 +116,7 @@ namespace ProjectManagerUI.Tests
                 timer.Interval = 20;
                 timer.Tick += delegate
                 {
+                    answered.RemoveWhere(f => !f.Visible);   // a file dialog shown again is the same form
                     foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                     {
                         if (!open.Modal || !open.Visible || !answered.Add(open))

@@ -252,6 +252,13 @@ namespace Reports.Tests
         }
 
         [Fact]
+        public void CompletionDateGroupsKeepOpenTasksApart()
+        {
+            ReportSurfaceControl s = ShowTaskList(o => o.ComboBoxGroupBy.SelectedIndex = 3);
+            Assert.Equal(" (2)|" + _ship.CompletedOn.ToShortDateString() + " (1)", Groups(s));
+        }
+
+        [Fact]
         public void RefreshReportShowsTaskChanges()
         {
             ReportSurfaceControl incomplete = ShowInTab(Create("Tasks Incomplete"));
