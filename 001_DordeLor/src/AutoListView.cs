@@ -55,6 +55,7 @@ namespace DordeLor
                 base.WndProc(ref message);
             } catch (Exception) {
                 message.Result = (System.IntPtr)(-1);
+                throw;
             }
         }
         #endregion

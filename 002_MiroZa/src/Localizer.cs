@@ -133,6 +133,8 @@ namespace MiroZa
         /// </summary>
         public void Merge(List<string> terms)
         {
+            if (null == _dictionary) return; //nothing to do
+
             foreach (string s in terms)
             {
                 _searchString = s;
@@ -376,6 +378,7 @@ namespace MiroZa
                             obj = null;
                             obj = Activator.CreateInstance(type);
                             GenerateTerms(obj as Control);
+                            (obj as Control).Dispose();
                         }
                         catch
                         {

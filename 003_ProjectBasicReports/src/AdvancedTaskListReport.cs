@@ -134,6 +134,7 @@ namespace ProjectBasicReports
                     tqp.Options.Add("rating_low", Convert.ToInt32(taskReportOptionsForm.RatingFilterLow.Value).ToString());
                 }
 
+                _parameters.Clear();
                 _parameters.Add(tqp);
 
                 IProjectQuery<Task, TaskQueryParameter> query = new TaskByProjectQuery();
@@ -181,14 +182,21 @@ namespace ProjectBasicReports
                 _rsurface.StatusStripControl.Items.Clear();
                 _rsurface.StatusStripControl.Items.Add(string.Format("Total: {0}", new object[] { _results.Count }));
 
+                // an earlier run on this surface added these handlers: drop them before adding them again
+                _rsurface.ButtonPrint.Click -= new EventHandler(ButtonPrint_Click);
                 _rsurface.ButtonPrint.Click += new EventHandler(ButtonPrint_Click);
+                _rsurface.ButtonChange.Click -= new EventHandler(ButtonChange_Click);
                 _rsurface.ButtonChange.Click += new EventHandler(ButtonChange_Click);
+                _rsurface.ButtonClipboard.Click -= new EventHandler(ButtonClipboard_Click);
                 _rsurface.ButtonClipboard.Click += new EventHandler(ButtonClipboard_Click);
+                _rsurface.ExportHTML -= new EventHandler(_rsurface_ExportHTML);
                 _rsurface.ExportHTML += new EventHandler(_rsurface_ExportHTML);
+                _rsurface.ExportCSV -= new EventHandler(_rsurface_ExportCSV);
                 _rsurface.ExportCSV += new EventHandler(_rsurface_ExportCSV);
 
                 success = true;
             }
+            taskReportOptionsForm.Dispose();
 
             return success;
         }

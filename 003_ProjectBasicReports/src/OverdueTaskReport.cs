@@ -71,6 +71,7 @@ namespace ProjectBasicReports
             p.Options.Add("completed", "false");
             p.Options.Add("due_end", DateTime.Now.ToShortDateString());
 
+            _parameters.Clear();
             _parameters.Add(p);
 
             _results = q.Query(_manager, _parameters);
@@ -96,11 +97,17 @@ namespace ProjectBasicReports
             _rsurface.StatusStripControl.Items.Clear();
             _rsurface.StatusStripControl.Items.Add(String.Format("Total: {0}", _results.Count));
 
+            // an earlier run on this surface added these handlers: drop them before adding them again
+            _rsurface.ButtonPrint.Click -= new EventHandler(ButtonPrint_Click);
             _rsurface.ButtonPrint.Click += new EventHandler(ButtonPrint_Click);
+            _rsurface.ButtonChange.Click -= new EventHandler(ButtonChange_Click);
             _rsurface.ButtonChange.Click += new EventHandler(ButtonChange_Click);
+            _rsurface.ButtonClipboard.Click -= new EventHandler(ButtonClipboard_Click);
             _rsurface.ButtonClipboard.Click += new EventHandler(ButtonClipboard_Click);
 
+            _rsurface.ExportHTML -= new EventHandler(_rsurface_ExportHTML);
             _rsurface.ExportHTML += new EventHandler(_rsurface_ExportHTML);
+            _rsurface.ExportCSV -= new EventHandler(_rsurface_ExportCSV);
             _rsurface.ExportCSV += new EventHandler(_rsurface_ExportCSV);
 
             return true;

@@ -54,6 +54,12 @@ namespace ProjectBasicReports
             b.AppendLine("<html>");
             b.AppendLine("<body style=\"font-family: Microsoft Sans Serif\">");
             Project p = _manager.CurrentProject;
+            if (null == p)
+            {   // no project selected: an empty page
+                b.AppendLine("</body>");
+                b.AppendLine("</html>");
+                return b;
+            }
             TimeSpan time = new System.TimeSpan();
             decimal total = _manager.GetProjectCalculatedCost(p);
 
@@ -175,6 +181,8 @@ namespace ProjectBasicReports
 
             _manager = manager;
 
+            if (null != _browser)
+                _browser.Dispose();
             _browser = new WebBrowser();
             _browser.Parent = _rsurface.PanelReportData;
 
@@ -188,7 +196,10 @@ namespace ProjectBasicReports
 
             _rsurface.StatusStripControl.Items.Clear();
 
+            // an earlier run on this surface added these handlers: drop them before adding them again
+            _rsurface.ButtonPrint.Click -= new EventHandler(ButtonPrint_Click);
             _rsurface.ButtonPrint.Click += new EventHandler(ButtonPrint_Click);
+            _rsurface.ExportHTML -= new EventHandler(_rsurface_ExportHTML);
             _rsurface.ExportHTML += new EventHandler(_rsurface_ExportHTML);
             
             _rsurface.ButtonClipboard.Visible = false;

@@ -41,6 +41,12 @@ namespace ProjectBasicReports
             sb.AppendLine("<body style=\"font-family: Microsoft Sans Serif\">");
 
             Project p = _manager.CurrentProject;
+            if (null == p)
+            {   // no project selected: an empty page
+                sb.AppendLine("</body>");
+                sb.AppendLine("</html>");
+                return sb;
+            }
             TimeSpan grand_ts = new TimeSpan();
             decimal grand_cost = 0;
 
@@ -147,6 +153,8 @@ namespace ProjectBasicReports
             _rsurface.PanelReportData.Controls.Clear();
 
             _manager = manager;
+            if (null != _browser)
+                _browser.Dispose();
             _browser = new WebBrowser();
             _browser.Parent = _rsurface.PanelReportData;
             _rsurface.PanelReportData.Controls.Add(_browser);
@@ -156,7 +164,10 @@ namespace ProjectBasicReports
 
             _browser.Visible = true;
             _rsurface.StatusStripControl.Items.Clear();
+            // an earlier run on this surface added these handlers: drop them before adding them again
+            _rsurface.ButtonPrint.Click -= new EventHandler(ButtonPrint_Click);
             _rsurface.ButtonPrint.Click += new EventHandler(ButtonPrint_Click);
+            _rsurface.ExportHTML -= new EventHandler(_rsurface_ExportHTML);
             _rsurface.ExportHTML += new EventHandler(_rsurface_ExportHTML);
             _rsurface.ButtonClipboard.Visible = false;
             _rsurface.ButtonChange.Visible = false;

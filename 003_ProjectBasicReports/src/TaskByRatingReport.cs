@@ -81,6 +81,7 @@ namespace ProjectBasicReports
             {
                 param.Projects.Add(manager.CurrentProject);
             }
+            _parameters.Clear();
             _parameters.Add(param);
             _results = query.Query(_manager, _parameters);
             _results.Sort(new GenericTaskComparerDue());
@@ -95,10 +96,16 @@ namespace ProjectBasicReports
             _rsurface.PanelReportData.Controls.Add(_listView);
             _rsurface.StatusStripControl.Items.Clear();
             _rsurface.StatusStripControl.Items.Add(string.Format("Total: {0}", _results.Count));
+            // an earlier run on this surface added these handlers: drop them before adding them again
+            _rsurface.ButtonPrint.Click -= new EventHandler(ButtonPrint_Click);
             _rsurface.ButtonPrint.Click += new EventHandler(ButtonPrint_Click);
+            _rsurface.ButtonChange.Click -= new EventHandler(ButtonChange_Click);
             _rsurface.ButtonChange.Click += new EventHandler(ButtonChange_Click);
+            _rsurface.ButtonClipboard.Click -= new EventHandler(ButtonClipboard_Click);
             _rsurface.ButtonClipboard.Click += new EventHandler(ButtonClipboard_Click);
+            _rsurface.ExportHTML -= new EventHandler(_rsurface_ExportHTML);
             _rsurface.ExportHTML += new EventHandler(_rsurface_ExportHTML);
+            _rsurface.ExportCSV -= new EventHandler(_rsurface_ExportCSV);
             _rsurface.ExportCSV += new EventHandler(_rsurface_ExportCSV);
 
             return true;

@@ -120,6 +120,7 @@ namespace ProjectControls
             try
             {
                 this.Items.Clear();
+                this.Groups.Clear();
                 _groups.Clear();
                 if (0 < _results.Count)
                 {
@@ -259,6 +260,7 @@ namespace ProjectControls
             {
                 Application.DoEvents();
                 this.Items.Clear();
+                this.Groups.Clear();
 
                 if (null != _groupByType)
                 {

@@ -25,17 +25,16 @@ namespace ProjectLib
         /// <returns></returns>
         public object ReceiveExport(object export)
         {
+            string data = export as string;
+            TextWriter writer = File.CreateText(_fileName);
             try
             {
-                string data = export as string;
-                TextWriter writer = File.CreateText(_fileName);
                 writer.Write(data);
                 writer.Flush();
-                writer.Close();
             }
-            catch
+            finally
             {
-
+                writer.Close();
             }
             return export;
         }

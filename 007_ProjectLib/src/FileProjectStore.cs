@@ -77,6 +77,7 @@ namespace ProjectLib
             {
                 
                 IFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new ProjectBinder();
                 BinaryReader binReader;
                 String fn = filename;
 
@@ -145,7 +146,7 @@ namespace ProjectLib
             {
                 LockInformation info = this.LockInfoByFile(lockInfo.LockFile);
 
-                if (lockInfo.LockToken.Equals(info.LockToken))
+                if (null != info && lockInfo.LockToken.Equals(info.LockToken))
                     hasLock = true;
             }
 
@@ -221,11 +222,13 @@ namespace ProjectLib
             {
                 if (HasLock(lockInfo) || force)
                 {
-                    if (System.IO.File.Exists(lockInfo.LockFile))
+                    // without lock information, it is this store's own lock file that is removed
+                    String lockFile = null != lockInfo ? lockInfo.LockFile : _filename + ".lck";
+                    if (System.IO.File.Exists(lockFile))
                     {
-                        System.IO.FileInfo info = new System.IO.FileInfo(lockInfo.LockFile);
+                        System.IO.FileInfo info = new System.IO.FileInfo(lockFile);
                         if (!info.IsReadOnly)
-                            System.IO.File.Delete(lockInfo.LockFile);
+                            System.IO.File.Delete(lockFile);
                         else
                             throw new Exception("Lock file is read-only.  Cannot unlock.  Change read-only property on .lck file.");
                     }
@@ -300,6 +303,7 @@ namespace ProjectLib
                 {
 
                     IFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new ProjectBinder();
                     BinaryReader binReader;
 
                     System.IO.FileInfo projectInfo = new System.IO.FileInfo(_filename);
@@ -358,5 +362,45 @@ namespace ProjectLib
         }
 
         #endregion
+
+        /// <summary>
+        /// Lets the formatter make only the model's own types and the lists, comparers and values
+        /// that hold them, so a file that names any other type is not loaded.
+        /// </summary>
+        private class ProjectBinder : SerializationBinder
+        {
+            private static readonly String[] _systemTypes = { "System.Guid", "System.Collections.Generic.List`1",
+                "System.Collections.Generic.SortedList`2", "System.Collections.Generic.SortedList`2+KeyList",
+                "System.Collections.Generic.SortedList`2+ValueList", "System.Collections.Generic.GenericComparer`1",
+                "System.Collections.Generic.ObjectComparer`1" };
+
+            public override Type BindToType(String assemblyName, String typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (!Allowed(type))
+                    throw new SerializationException("A project file cannot hold " + typeName);
+                return type;
+            }
+
+            private static bool Allowed(Type type)
+            {
+                if (null == type)
+                    return false;
+                if (type.IsArray)
+                    return Allowed(type.GetElementType());
+                foreach (Type argument in type.GetGenericArguments())
+                {
+                    if (!Allowed(argument))
+                        return false;
+                }
+                if (type.IsGenericType)
+                    type = type.GetGenericTypeDefinition();
+                if (type.Assembly == typeof(ProjectBinder).Assembly || type.IsPrimitive || type == typeof(String)
+                    || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(TimeSpan))
+                    return true;
+                return (type.Assembly == typeof(Object).Assembly || type.Assembly == typeof(Uri).Assembly)
+                    && Array.IndexOf(_systemTypes, type.FullName) >= 0;
+            }
+        }
     }
 }

@@ -195,7 +195,7 @@ namespace ProjectLib
         public void DeleteTask(Task task) 
 		{
 			_taskList.Remove(task.Id);
-            _deletedTasks.Add(task.Id, task);
+            _deletedTasks[task.Id] = task;
             touch();
 		}
 

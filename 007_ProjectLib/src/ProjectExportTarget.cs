@@ -20,19 +20,14 @@ namespace ProjectLib
         {
             if (export != null)
             {
-                // This cast sits outside the try, so an argument that is not a Project array
-                // throws InvalidCastException to the caller.
+                // An argument that is not a Project array throws InvalidCastException to the caller.
                 Project[] box = (Project[])export;
                 ProjectManager man = new ProjectManager(box);
                 FileProjectStore store = new FileProjectStore();
                 store.Source = _fileName;
-                try
-                {
-                    store.SaveProject(man);
-                    // Skipped when SaveProject throws, so a failed save makes no unlock call.
-                    store.Unlock((LockInformation)null, true);
-                }
-                catch { }
+                store.SaveProject(man);
+                // Skipped when SaveProject throws, which reaches the caller: no unlock call then.
+                store.Unlock((LockInformation)null, true);
             }
             // Null input comes back as null.
             return export;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 
@@ -252,7 +253,7 @@ namespace ProjectLib
 
             if(list.Count > 0)
             {
-                foreach(ILabeled labeled in list)
+                foreach(ILabeled labeled in list.OfType<ILabeled>())
                 {
                     foreach(Label l in labeled.Labels)
                     {

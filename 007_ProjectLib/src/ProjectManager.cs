@@ -541,7 +541,7 @@ namespace ProjectLib {
 				}
 			}
 			else {
-				TimeSpan time = new TimeSpan( 0, task.Complexity.Minutes, 0);
+				TimeSpan time = new TimeSpan( 0, null == task.Complexity ? 0 : task.Complexity.Minutes, 0);
 				Decimal hours = Convert.ToDecimal( time.TotalHours );
 				User user = null;
 				if( _users.ContainsKey( task.AssignedUserID ) ) user = _users[ task.AssignedUserID ];

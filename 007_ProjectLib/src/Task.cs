@@ -270,7 +270,7 @@ namespace ProjectLib
 			}
 			else
 			{
-				TimeSpan t = new TimeSpan(0, _complexity.Minutes, 0);
+				TimeSpan t = new TimeSpan(0, null == _complexity ? 0 : _complexity.Minutes, 0);
 				return t;
 			}
 		}
@@ -288,7 +288,7 @@ namespace ProjectLib
 			}
 			else
 			{
-				t = new TimeSpan(0, _complexity.Minutes, 0);
+				t = new TimeSpan(0, null == _complexity ? 0 : _complexity.Minutes, 0);
 				return string.Format("{0}:{1}:{2}:{3}", t.Days, t.Hours, t.Minutes, t.Seconds);
 			}
 		}

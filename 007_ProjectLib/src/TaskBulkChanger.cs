@@ -37,7 +37,7 @@ namespace ProjectLib
                     {
                         // need to move it to another milstone
                         Milestone milestone = manager.CurrentProject.Milestones[task.MilestoneId];
-                        if(null != milestone)
+                        if(null != milestone && milestone != dlg.Milestone)
                         {
                             task.MilestoneId = dlg.Milestone.Id;
                             // we are being moved - so reset the rating unless it is being changed
@@ -66,6 +66,7 @@ namespace ProjectLib
                 }
                 rc = true;
             }
+            dlg.Dispose();
 
             return rc;
 

@@ -380,8 +380,9 @@ namespace ProjectManagerUI
                     {
                         _manager = _projectStore.SaveProject(_manager);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, Localizer.Instance.Translate("Save"));
                     }
                     if (refresh)
                     {
@@ -425,6 +426,7 @@ namespace ProjectManagerUI
                 }
                 else
                 {
+                    setLocked();
                     if ((_forceUpdate || _manager.NeedsUpdating()) && !_locked && !_readOnly)
                     {
                         ProjectUpdater updater = new ProjectUpdater(_manager);
@@ -443,7 +445,6 @@ namespace ProjectManagerUI
                         ProjectManagerUI.Update.Default.Save();
                         _forceUpdate = false;
                     }
-                    setLocked();
                 }
             }
             finally
@@ -561,13 +562,21 @@ namespace ProjectManagerUI
             System.Collections.ArrayList importItems = new System.Collections.ArrayList();
             System.Collections.ArrayList exportItems = new System.Collections.ArrayList();
 
-            // search for any dll which implements a report, export or import interface
-            string path = Directory.GetCurrentDirectory();
+            // search the program's own folder for any dll which implements a report, export or import interface
+            string path = AppDomain.CurrentDomain.BaseDirectory;
             string[] files = Directory.GetFiles(path, "*.dll");
             foreach (string file in files)
             {
-                Assembly assembly = System.Reflection.Assembly.LoadFrom(file);
-                Type[] ts = assembly.GetTypes();
+                Type[] ts;
+                try
+                {
+                    Assembly assembly = System.Reflection.Assembly.LoadFrom(file);
+                    ts = assembly.GetTypes();
+                }
+                catch
+                {
+                    continue;   // a native library, or one whose types cannot be loaded
+                }
                 foreach (Type t in ts)
                 {
                     if (null != t.GetInterface("IProjectReport"))

@@ -575,7 +575,7 @@ namespace ProjectManagerUI
 		{
 			if (null == _manager)
 				return;
-			if (to != null && from != null && tasks.Count > 0)
+			if (to != null && from != null && to != from && tasks.Count > 0)
 			{
 				foreach (ProjectLib.Task task in tasks)
 				{
@@ -642,7 +642,7 @@ namespace ProjectManagerUI
 		{
 			openFileDialog1.RestoreDirectory = false;
 			openFileDialog1.CheckPathExists = true;
-			openFileDialog1.InitialDirectory = System.Windows.Forms.Application.ExecutablePath;
+			openFileDialog1.InitialDirectory = System.Windows.Forms.Application.StartupPath;
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				openProjectFileOperation(openFileDialog1.FileName);

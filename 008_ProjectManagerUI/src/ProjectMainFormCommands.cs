@@ -726,7 +726,7 @@ namespace ProjectManagerUI
                     milestone.Name = dialog.textBoxName.Text;
                     milestone.Tag = dialog.textBoxTag.Text;
                     milestone.Archived = dialog.checkBoxArchived.Checked;
-                    if (milestone.Archived && (milestone == _manager.CurrentMilestone))
+                    if (milestone.Archived && !_showArchivedMilestones && (milestone == _manager.CurrentMilestone))
                     {   // If the current milestone shows as archived, get rid of it if
                         // we are filtering them.
                         _manager.CurrentMilestone = null;                      

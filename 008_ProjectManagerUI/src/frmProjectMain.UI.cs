@@ -254,7 +254,8 @@ namespace ProjectManagerUI
         private void toolStripComboBoxTagFilter_SelectedIndexChanged(object sender, EventArgs e)
         {
             _tagFilter = toolStripComboBoxTagFilter.SelectedItem as string;
-            refreshMilestoneList(_manager.CurrentProject, true);
+            if (null != _manager)
+                refreshMilestoneList(_manager.CurrentProject, true);
         }
 
         private void viewArchivedToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
@@ -789,7 +790,7 @@ namespace ProjectManagerUI
                         openProjectFileOperation(filenames[0]); // opens the first file selected
                         this.Focus(); // in case it needs it.
                     }
-                } else if (data.ContainsText())
+                } else if (data.ContainsText() && null != _manager.CurrentProject)
                 {
                     string text = data.GetText();
 
@@ -812,6 +813,8 @@ namespace ProjectManagerUI
 
         private void clockInToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (null == _manager)
+                return;
             clockInOutOperation();
             refreshClockButton(_manager.CurrentTask);
         }

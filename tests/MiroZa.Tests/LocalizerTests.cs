@@ -40,6 +40,8 @@ namespace MiroZa.Tests
             l.LoadDictionary(Path.Combine(Path.GetTempPath(), "no-such-dictionary.xml"));
             Assert.Null(l.Dictionary);
             Assert.Equal("Save", l.Translate("Save"));
+            l.Merge(new System.Collections.Generic.List<string> { "Open" });   // nothing to merge into
+            Assert.Null(l.Dictionary);
         }
 
         [Fact]

@@ -174,6 +174,27 @@ namespace ProjectLib.Tests
         }
 
         [Fact]
+        public void QuotesInNamesKeepEachCsvFieldWhole()
+        {
+            _s.First.ProjectName = "The \"First\"";
+            _s.Design.Name = "Design \"A\"";
+            _s.Design.Tag = "phase \"1\"";
+            _s.Owner.FirstName = "Ann \"Jo\"";
+
+            string text = (string)new CSVProjectExporter().Export(_s.Manager, null, null);
+
+            foreach (string line in text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).Skip(1))
+                Assert.Matches("^(\"[^\"]*\",){12}\"[^\"]*\"$", line);
+        }
+
+        [Fact]
+        public void AProjectExportThatCannotBeWrittenReachesTheCaller()
+        {
+            string missing = file(Path.Combine("no-such-folder", "out.pmd"));
+            Assert.ThrowsAny<IOException>(() => new ProjectExporter().Export(_s.Manager, new ProjectExportTarget { FileName = missing }, null));
+        }
+
+        [Fact]
         public void ProjectExportWritesAFileThatLoadsAgainWithTheProject()
         {
             string path = file("out.pmd");

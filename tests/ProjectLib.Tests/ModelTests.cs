@@ -180,6 +180,13 @@ namespace ProjectLib.Tests
             Assert.True(holder.Unlock(holder.LockInfo, true));
             Assert.False(other.Locked);
             Assert.False(other.HasLock());
+
+            // a lock file that cannot be read is no one's, and a forced unlock without its information removes it
+            other.LoadProject();
+            File.WriteAllText(_file + ".lck", "not a lock");
+            Assert.False(other.HasLock());
+            Assert.True(holder.Unlock((LockInformation)null, true));
+            Assert.False(holder.Locked);
         }
 
         [Fact]
@@ -331,6 +338,10 @@ namespace ProjectLib.Tests
             Assert.True(clocked > 0);
             Assert.Equal(clocked, m.GetTaskCalculatedCost(s.Code));
             Assert.Equal(0m, m.GetTaskCalculatedCost(s.Design.AddTask("Idle", s.Owner)));
+            Task unsized = new Task(Guid.Empty, "Unsized", s.Owner);    // no complexity, no manual estimate
+            Assert.Equal(TimeSpan.Zero, unsized.GetEstimatedTime());
+            Assert.Equal("0:0:0:0", unsized.GetEstimatedTimeString());
+            Assert.Equal(0m, m.GetTaskEstimatedCost(unsized));
 
             // estimated: the least complex unit is 15 minutes, a manual estimate wins when chosen
             Assert.Equal(7.5m, m.GetTaskEstimatedCost(s.Code));
@@ -405,6 +416,22 @@ namespace ProjectLib.Tests
             Assert.False(s.First.HasLabel(s.Later));
             Assert.True(s.Design.HasLabel(s.Urgent));
             Assert.True(s.Sketch.HasLabel(s.Urgent));
+        }
+
+        class Unlabeled : IReportable
+        {
+            public List<ReportData> ReportData() { return new List<ReportData>(); }
+        }
+
+        [Fact]
+        public void LabelGroupsHoldTheLabeledItemsAndPassOverOthers()
+        {
+            Sample s = new Sample();
+            Unlabeled other = new Unlabeled();
+            SortedList<string, List<IReportable>> groups = new ProjectHelper(s.Manager).BuildLabelGroupList(new List<IReportable> { s.Code, other, s.Sketch });
+            Assert.Equal(new[] { "Later", "Urgent", "zzunknown" }, groups.Keys);
+            Assert.Same(s.Code, groups["Later"].Single());
+            Assert.DoesNotContain(groups.Values, g => g.Contains(other));
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ProjectLib;
@@ -134,6 +135,39 @@ namespace ProjectManagerUI.Tests
                 "clockInToolStripMenuItem", "globalClockOutToolStripMenuItem", "toolStripButtonClockIn", "toolStripButtonProjectClockInOut" })
                 Assert.False(Get<ToolStripItem>(licensed).Available, licensed);
             Assert.True(Get<ToolStripItem>("checkOutProVersionToolStripMenuItem").Available);
+        }
+
+        [Fact]
+        public void PlugInsComeFromTheProgramsFolderPastALibraryThatDoesNotLoad()
+        {
+            string file = TestHelper.NewProjectFile();
+            string native = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "native.dll");
+            File.WriteAllText(native, "not a .NET library");
+            string current = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(file));     // started from the project's folder
+            try
+            {
+                _form = TestHelper.CreateMainForm(file);
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(current);
+                File.Delete(native);
+            }
+            Assert.Equal(2, Get<ToolStripMenuItem>("importToolStripMenuItem").DropDownItems.Count);
+            Assert.NotEmpty(Get<ToolStripMenuItem>("reportsToolStripMenuItem").DropDownItems);
+        }
+
+        [Fact]
+        public void AnErrorInAListHandlerReachesTheProgram()
+        {
+            Open();
+            ListView tasks = Get<ListView>("listViewTasks");
+            tasks.KeyDown += delegate { throw new InvalidOperationException("handler"); };
+            object[] key = { Message.Create(tasks.Handle, 0x100, (IntPtr)Keys.A, IntPtr.Zero) };    // WM_KEYDOWN
+            TargetInvocationException e = Assert.Throws<TargetInvocationException>(() =>
+                typeof(DordeLor.AutoListView).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tasks, key));
+            Assert.Equal("handler", e.InnerException.Message);
         }
 
         [Fact]
@@ -306,6 +340,11 @@ namespace ProjectManagerUI.Tests
             tasks.SelectedItems.Clear();
             tasks.Items.Cast<ListViewItem>().First(i => i.Text == "Review").Selected = true;
             ToolStripComboBox target = Get<ToolStripComboBox>("toolStripComboBoxMoveMilestones");
+            target.SelectedItem = Milestone("Design");      // its own milestone: it stays
+            Click("moveSelectedToolStripMenuItem_Click");
+            Assert.Equal(4, Milestone("Design").TaskList.Count);
+
+            tasks.Items.Cast<ListViewItem>().First(i => i.Text == "Review").Selected = true;
             target.SelectedItem = Milestone("Build");
 
             Click("moveSelectedToolStripMenuItem_Click");
@@ -376,6 +415,21 @@ namespace ProjectManagerUI.Tests
         }
 
         [Fact]
+        public void ASaveThatFailsIsReported()
+        {
+            Open();
+            File.SetAttributes(_file, FileAttributes.ReadOnly);     // made read-only after it was opened
+            try
+            {
+                Assert.Equal(new[] { "Save|Project Manager data file is Read-Only." }, Answer(() => Click("saveProjectToolStripMenuItem_Click")));
+            }
+            finally
+            {
+                File.SetAttributes(_file, FileAttributes.Normal);
+            }
+        }
+
+        [Fact]
         public void AutoSaveRunsOnItsTimer()
         {
             Open();
@@ -414,12 +468,21 @@ namespace ProjectManagerUI.Tests
             Call("ProjectMainForm_DragDrop", _form, new DragEventArgs(new DataObject(DataFormats.Text, "dropped text"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             Assert.Equal("dropped text", Manager.CurrentNote.Description);
             Assert.Same(Get<TabPage>("tabPageNotes"), Get<TabControl>("tabControl1").SelectedTab);
+
+            Manager.CurrentProject = null;      // with no project there is nowhere to put a note
+            Call("ProjectMainForm_DragDrop", _form, new DragEventArgs(new DataObject(DataFormats.Text, "more text"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Null(Manager.CurrentNote);
         }
 
         [Fact]
         public void ALockedFileOpensReadOnlyUntilItsLockIsReleased()
         {
-            _file = TestHelper.NewProjectFile(Fill);
+            // written by an older program, so it is brought up to date once it can be saved
+            _file = TestHelper.NewProjectFile(m =>
+            {
+                Fill(m);
+                typeof(ProjectManager).GetField("_lastUpdateVersion", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, "0.0.0.1");
+            });
             FileProjectStore holder = new FileProjectStore();
             holder.Source = _file;
             holder.LoadProject();   // takes the .lck
@@ -429,6 +492,7 @@ namespace ProjectManagerUI.Tests
             Assert.EndsWith("Read Only", Get<ToolStripStatusLabel>("toolStripStatusLabelFile").Text);
             Assert.False(Get<ToolStripMenuItem>("saveProjectToolStripMenuItem").Enabled);
             Assert.True(Get<ToolStripMenuItem>("refreshToolStripMenuItem").Enabled);
+            Assert.True(Manager.NeedsUpdating());
 
             Click("refreshToolStripMenuItem_Click");
             Assert.Equal(2, Get<ListView>("milestoneListView1").Items.Count);
@@ -438,6 +502,7 @@ namespace ProjectManagerUI.Tests
             Answer(() => Click("releaseLockToolStripMenuItem_Click"));
             Assert.EndsWith("Edit Mode", Get<ToolStripStatusLabel>("toolStripStatusLabelFile").Text);
             Assert.False(holder.HasLock());
+            Assert.False(Manager.NeedsUpdating());
         }
 
         [Fact]

@@ -275,6 +275,7 @@ namespace Reports.Tests
         [Fact]
         public void ExportWritesTheRowsToCsvAndHtml()
         {
+            _write.Key = "K \"1\"";
             ReportSurfaceControl s = ShowInTab(Create("Tasks Incomplete"));
             using (Dialogs d = new Dialogs())
             {
@@ -288,6 +289,7 @@ namespace Reports.Tests
             Assert.Equal("Task,Tags,Rating,Completed,Completed On,Due,Time On,Created On,Key", csv[0]);
             Assert.Equal(3, csv.Length);
             Assert.StartsWith("\"Write\",\"Red\",\"5\",\"False\"", csv[1]);
+            Assert.EndsWith(",\"K \"\"1\"\"\"", csv[1]);
             Assert.StartsWith("\"Test\",\"Red, Blue\",\"10\"", csv[2]);
             string html = File.ReadAllText(Path.Combine(_dir, "tasks.html"));
             Assert.Contains("Write", html);
@@ -334,6 +336,32 @@ namespace Reports.Tests
             string grand = html.Substring(html.IndexOf("Grand Total"));
             Assert.Contains(((decimal)total).ToString("N"), grand);
             Assert.DoesNotContain("Old work", html);
+        }
+
+        [Fact]
+        public void CostReportsOfNoProjectShowAnEmptyPage()
+        {
+            _manager.CurrentProject = null;
+            ShowInTab(Create("Project Actual Cost"));
+            ShowInTab(Create("Project Estimated Cost"));
+        }
+
+        [Theory]
+        [InlineData("Tasks Grouped by Due Date")]
+        [InlineData("Project Estimated Cost")]
+        public void ARunAgainOnItsSurfaceReportsTheNewProjectAndAnswersOnce(string name)
+        {
+            IProjectReport report = Create(name);
+            ReportSurfaceControl s = ShowInTab(report);
+            _manager.CurrentProject = _manager.GetProjectList().Single(p => p.ProjectName == "Other");
+            Assert.True(report.Report(_manager, s));
+            if (name == "Tasks Grouped by Due Date")
+                Assert.Equal("Elsewhere", Names(s));
+            using (Dialogs d = new Dialogs())
+            {
+                s.ExportToHTMLButton.PerformClick();   // its save dialog cancelled
+                Assert.Single(d.Shown);
+            }
         }
 
         [Fact]

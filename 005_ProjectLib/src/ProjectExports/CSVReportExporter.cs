@@ -130,9 +130,9 @@ namespace ProjectExports
                         foreach (ReportData rdata in reportData)
                         {
                             if (rdata == reportData[reportData.Count - 1])
-                                sb.AppendFormat("\"{0}\"", rdata.Data);
+                                sb.AppendFormat("\"{0}\"", (rdata.Data ?? "").Replace("\"", "\"\""));
                             else
-                                sb.AppendFormat("\"{0}\",", rdata.Data);
+                                sb.AppendFormat("\"{0}\",", (rdata.Data ?? "").Replace("\"", "\"\""));
                         }
 
                         sb.AppendFormat("\n");

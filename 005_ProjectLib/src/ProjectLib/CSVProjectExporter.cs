@@ -113,18 +113,18 @@ namespace ProjectLib
 							
 							builder.AppendLine(
 							                   string.Format("\"{0}\",\"{8}\",\"{1}\",\"{2}\",\"{3}\",\"{11}\",\"{12}\",\"{9}\",\"{4}\",\"{5}\",\"{6}\",\"{7}\",\"{10}\"", 
-							                                 p.ProjectName, 
-							                                 m.Name, 
-							                                 m.Tag, 
+							                                 p.ProjectName.Replace("\"", "'"), 
+							                                 m.Name.Replace("\"", "'"), 
+							                                 m.Tag.Replace("\"", "'"), 
 							                                 taskName, 
 							                                 t.Due.ToShortDateString(),
 							                                 t.Completed.ToString(),
 							                                 completedOn,
 							                                 t.Rating.ToString(),
-							                                 projectOwner,
-							                                 owner,
-							                                 t.GetLabelString(),
-							                                 t.Key,
+							                                 projectOwner.Replace("\"", "'"),
+							                                 owner.Replace("\"", "'"),
+							                                 t.GetLabelString().Replace("\"", "'"),
+							                                 t.Key.Replace("\"", "'"),
 							                                 taskNotes
 							                                )
 							                  );

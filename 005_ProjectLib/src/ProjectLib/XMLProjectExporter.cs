@@ -104,7 +104,6 @@ namespace ProjectLib
 							builder.AppendFormat( "<name>{0}</name>\n", Escape( t.TaskName ) );
 							builder.AppendFormat( "<due>{0}</due>\n", t.Due.ToShortDateString() );
 							builder.AppendFormat( "<rating>{0}</rating>\n", t.Rating );
-							builder.AppendFormat( "<name>{0}</name>\n", Escape( t.TaskName ) );
 							builder.AppendFormat( "<notes>{0}</notes>\n", Escape( t.Notes ) );
 							builder.AppendFormat( "<key>{0}</key>\n", Escape( t.Key ) );
 							
