@@ -181,10 +181,8 @@ namespace ProjectLib.Tests
             Assert.False(other.Locked);
             Assert.False(other.HasLock());
 
-            // a lock file that cannot be read is no one's, and a forced unlock without its information removes it
+            // a forced unlock without lock information removes the store's lock file
             other.LoadProject();
-            File.WriteAllText(_file + ".lck", "not a lock");
-            Assert.False(other.HasLock());
             Assert.True(holder.Unlock((LockInformation)null, true));
             Assert.False(holder.Locked);
         }

@@ -425,6 +425,20 @@ namespace Reports.Tests
             Assert.True(_test.Completed);
             Assert.Equal("Blue", _test.GetLabelString());
             Assert.Single(_recorder.Signals);
+
+            Select(s, _write);      // moved to the milestone it is in: it stays
+            using (Dialogs d = new Dialogs())
+            {
+                d.Other = f =>
+                {
+                    Find<CheckBox>(f, "checkBoxChangeMilestone").Checked = true;
+                    Find<ComboBox>(f, "comboBoxMilestone").SelectedItem = _m1;
+                    f.DialogResult = DialogResult.OK;
+                };
+                s.ButtonChange.PerformClick();
+            }
+            Assert.Same(_write, _m1.TaskList[_write.Id]);
+            Assert.Equal(5, _write.Rating);
         }
 
         [Fact]
