@@ -129,10 +129,11 @@ namespace ProjectExports
                         reportData = r.ReportData();
                         foreach (ReportData rdata in reportData)
                         {
+                            string field = (rdata.Data ?? "").Replace("\"", "\"\"");
                             if (rdata == reportData[reportData.Count - 1])
-                                sb.AppendFormat("\"{0}\"", (rdata.Data ?? "").Replace("\"", "\"\""));
+                                sb.AppendFormat("\"{0}\"", field);
                             else
-                                sb.AppendFormat("\"{0}\",", (rdata.Data ?? "").Replace("\"", "\"\""));
+                                sb.AppendFormat("\"{0}\",", field);
                         }
 
                         sb.AppendFormat("\n");
