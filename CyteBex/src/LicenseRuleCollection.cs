@@ -140,8 +140,7 @@ namespace CyteBex
             {
                 if (o is LicenseHeader)
                 {
-                    LicenseHeader lh = (LicenseHeader)o;
-                    al.Add(lh);
+                    al.Add(o);
                     break;
                 }
             }
@@ -150,8 +149,7 @@ namespace CyteBex
             {
                 if (o is ILicenseRule && !(o is LicenseHeader))
                 {
-                    ILicenseRule lr = (ILicenseRule)o;
-                    al.Add(lr);
+                    al.Add(o);
                 }
             }
             
