@@ -45,13 +45,13 @@ namespace MiroZa
             set { _dictionary = value; }
         }
 
-        bool PredicateName(DictionaryItem item)
+        bool PredicateTerm(DictionaryItem item)
         {
             if (item.DefaultTerm == _searchLocal) return true;
             else return false;
         }
 
-        bool PredicateTest(LanguageItem item)
+        bool PredicateLanguageItem(LanguageItem item)
         {
             if (item.Name == _searchName) return true;
             else return false;
@@ -64,11 +64,11 @@ namespace MiroZa
             _searchName = name;
 
             //Find a dictionary entry for the default term
-            DictionaryItem ditem = _dictionary.Find(new Predicate<DictionaryItem>(PredicateName));
+            DictionaryItem ditem = _dictionary.Find(new Predicate<DictionaryItem>(PredicateTerm));
             if (null != ditem)
             {
                 //now find the entry for the culture
-                LanguageItem litem = ditem.Translations.Find(new Predicate<LanguageItem>(PredicateTest));
+                LanguageItem litem = ditem.Translations.Find(new Predicate<LanguageItem>(PredicateLanguageItem));
                 if (null != litem)
                 {
                     return true;
@@ -85,11 +85,11 @@ namespace MiroZa
             _searchName = name;
 
             //Find a dictionary entry for the default term
-            DictionaryItem ditem = _dictionary.Find(new Predicate<DictionaryItem>(PredicateName)); 
+            DictionaryItem ditem = _dictionary.Find(new Predicate<DictionaryItem>(PredicateTerm)); 
             if (null != ditem)
             {
                 //now find the entry for the culture
-                LanguageItem litem = ditem.Translations.Find(new Predicate<LanguageItem>(PredicateTest));
+                LanguageItem litem = ditem.Translations.Find(new Predicate<LanguageItem>(PredicateLanguageItem));
                 if (null != litem)
                 {
                      return litem.Translation;
