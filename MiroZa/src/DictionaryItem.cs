@@ -35,9 +35,7 @@ namespace MiroZa
                 s += n.Name+ " ";
             }
 
-            s = s.Trim();
-
-            return s;
+            return s.Trim();
         }
     }
 }

@@ -200,10 +200,7 @@ namespace MiroZa
                 TranslateToolStrips(control as ToolStrip);
 
             if (control is StatusStrip)
-            {
-                StatusStrip s = control as StatusStrip;
-                translateStatusStrip(s);
-            }
+                translateStatusStrip(control as StatusStrip);
 
         }
 
@@ -293,10 +290,7 @@ namespace MiroZa
                 generateToolStrips(control as ToolStrip);
 
             if (control is StatusStrip)
-            {
-                StatusStrip s = control as StatusStrip;
-                generateStatusStrip(s);
-            }
+                generateStatusStrip(control as StatusStrip);
         }
 
         private void generateStatusStrip(StatusStrip toolStrip)
