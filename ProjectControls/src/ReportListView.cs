@@ -124,9 +124,9 @@ namespace ProjectControls
                 _groups.Clear();
                 if (0 < _results.Count)
                 {
-                    foreach (ILabeled key in _results)
+                    foreach (ILabeled labeled in _results)
                     {
-                        foreach (ProjectLib.Label label in key.Labels)
+                        foreach (ProjectLib.Label label in labeled.Labels)
                         {
                             if (!_groups.ContainsKey(label.Name))
                             {
@@ -154,14 +154,14 @@ namespace ProjectControls
                     {
                         if (item is ILabeled)
                         {
-                            ILabeled label = item as ILabeled;
-                            if (0 < label.Labels.Count)
+                            ILabeled labeled = item as ILabeled;
+                            if (0 < labeled.Labels.Count)
                             {
-                                foreach (ProjectLib.Label key in label.Labels)
+                                foreach (ProjectLib.Label label in labeled.Labels)
                                 {
-                                    if (_groups.ContainsKey(key.Name))
+                                    if (_groups.ContainsKey(label.Name))
                                     {
-                                        ListViewGroup lvg = _groups[key.Name];
+                                        ListViewGroup lvg = _groups[label.Name];
 
                                         List<ReportData> rds = item.ReportData();
                                         if (0 < rds.Count)
