@@ -131,8 +131,7 @@ namespace ProjectControls
                             if (!_groups.ContainsKey(label.Name))
                             {
                                 ListViewGroup lvg = new ListViewGroup(label.Name, label.Name);
-                                System.Int32 count = 0;
-                                lvg.Tag = count;
+                                lvg.Tag = 0;
                                 _groups.Add(label.Name, lvg);
                             }
                             Application.DoEvents();
@@ -141,7 +140,7 @@ namespace ProjectControls
                     }
 
                     ListViewGroup lvgNoTag = new ListViewGroup("zzunknown", "No Tag");
-                    lvgNoTag.Tag = (int)0;
+                    lvgNoTag.Tag = 0;
                     _groups.Add("zzunknown", lvgNoTag);
 
                     foreach (System.Collections.Generic.KeyValuePair<string, ListViewGroup> li in _groups)
@@ -302,8 +301,7 @@ namespace ProjectControls
                             {
                                 ListViewGroup lvg = new ListViewGroup(rds[propertyIndex].Data,
                                 rds[propertyIndex].Data);
-                                System.Int32 temp = 0;
-                                lvg.Tag = temp;
+                                lvg.Tag = 0;
                                 _groups.Add(rds[propertyIndex].Data, lvg);
                             }
                             Application.DoEvents();
