@@ -155,13 +155,13 @@ namespace ProjectLib {
 
 				if( !copy ) {
 					if( _projects.ContainsKey( project.Id ) ) {
-						Project project2 = _projects[project.Id];
-						mergeProject( project2, project );
+						Project currProj = _projects[project.Id];
+						mergeProject( currProj, project );
 
 						// Only merge project information if current project information is older
-						if( project2.LastModified.CompareTo( project.LastModified ) == -1 ) {
-							project2.ProjectName = project.ProjectName;
-							project2.ProjectMission = project.ProjectMission;
+						if( currProj.LastModified.CompareTo( project.LastModified ) == -1 ) {
+							currProj.ProjectName = project.ProjectName;
+							currProj.ProjectMission = project.ProjectMission;
 						}
 					}
 					else {
@@ -184,13 +184,13 @@ namespace ProjectLib {
 				Milestone milestone = milestonePair.Value;
 
 				if( currProj.Milestones.ContainsKey( milestone.Id ) ) {
-					Milestone milestone2 = currProj.Milestones[ milestone.Id ];
+					Milestone currMilestone = currProj.Milestones[ milestone.Id ];
 
-					if( milestone2.LastModified.CompareTo( milestone.LastModified ) == -1 ) {
-						milestone2.Name = milestone.Name;
-						milestone2.Tag = milestone.Tag;
+					if( currMilestone.LastModified.CompareTo( milestone.LastModified ) == -1 ) {
+						currMilestone.Name = milestone.Name;
+						currMilestone.Tag = milestone.Tag;
 					}
-					mergeTasks( milestone2, milestone );
+					mergeTasks( currMilestone, milestone );
 				}
 				else {
 					// Add new milestone or remove from deleted milestone list
@@ -206,11 +206,11 @@ namespace ProjectLib {
 				Note note = notePair.Value;
 
 				if( currProj.Notes.ContainsKey( note.Id ) ) {
-					Note note2 = currProj.Notes[ note.Id ];
+					Note currNote = currProj.Notes[ note.Id ];
 
-					if( note2.LastModified.CompareTo( note.LastModified ) == -1 ) {
-						note2.ProjectId = note.ProjectId;
-						note2.Description = note.Description;
+					if( currNote.LastModified.CompareTo( note.LastModified ) == -1 ) {
+						currNote.ProjectId = note.ProjectId;
+						currNote.Description = note.Description;
 					}
 				}
 				else {
@@ -229,20 +229,20 @@ namespace ProjectLib {
 				Task task = taskPair.Value;
 
 				if( currMilestone.TaskList.ContainsKey( task.Id) ) {
-					Task task2 = currMilestone.TaskList[task.Id];
+					Task currTask = currMilestone.TaskList[task.Id];
 
-					if( task2.LastModified.CompareTo( task.LastModified ) == -1 ) {
-						task2.TaskName = task.TaskName;
-						task2.Notes = task.Notes;
-						task2.Rating = task.Rating;
-						task2.MilestoneId = task.MilestoneId;
-						task2.Completed = task.Completed;
-						task2.CompletedOn = task.CompletedOn;
-						task2.Archived = task.Archived;
-						task2.Due = task.Due;
+					if( currTask.LastModified.CompareTo( task.LastModified ) == -1 ) {
+						currTask.TaskName = task.TaskName;
+						currTask.Notes = task.Notes;
+						currTask.Rating = task.Rating;
+						currTask.MilestoneId = task.MilestoneId;
+						currTask.Completed = task.Completed;
+						currTask.CompletedOn = task.CompletedOn;
+						currTask.Archived = task.Archived;
+						currTask.Due = task.Due;
 
 						foreach( Label label in task.Labels ) {
-							task2.AddLabel( label );
+							currTask.AddLabel( label );
 						}
 					}
 				}
@@ -262,9 +262,9 @@ namespace ProjectLib {
 				Label label = labelPair.Value;
 				if( !copy ){
 					if( _labels.ContainsKey( label.Id ) ) {
-						Label label2 = _labels[label.Id];
-						if( label2.LastModified.CompareTo( label.LastModified ) == -1 ) {
-							_labels.Remove( label2.Id );
+						Label currLabel = _labels[label.Id];
+						if( currLabel.LastModified.CompareTo( label.LastModified ) == -1 ) {
+							_labels.Remove( currLabel.Id );
 							_labels.Add( label.Id, label );
 						}
 					}
@@ -285,10 +285,10 @@ namespace ProjectLib {
 
 				if( !copy ) {
 					if( _users.ContainsKey( user.Id ) ) {
-						User user2 = _users[user.Id];
+						User currUser = _users[user.Id];
 
-						if( user2.LastModified.CompareTo( user.LastModified ) == -1 ) {
-                            _users.Remove(user2.Id);
+						if( currUser.LastModified.CompareTo( user.LastModified ) == -1 ) {
+                            _users.Remove(currUser.Id);
                             _users.Add(user.Id, user);
 						}
 					}
