@@ -21,13 +21,13 @@ namespace ProjectLib
             if (export != null)
             {
                 // An argument that is not a Project array throws InvalidCastException to the caller.
-                Project[] box = (Project[])export;
-                ProjectManager man = new ProjectManager(box);
+                Project[] projects = (Project[])export;
+                ProjectManager manager = new ProjectManager(projects);
                 FileProjectStore store = new FileProjectStore();
                 store.Source = _fileName;
-                store.SaveProject(man);
+                store.SaveProject(manager);
                 // Skipped when SaveProject throws, which reaches the caller: no unlock call then.
-                store.Unlock((LockInformation)null, true);
+                store.Unlock(null, true);
             }
             // Null input comes back as null.
             return export;
