@@ -79,17 +79,16 @@ namespace ProjectLib
                 IFormatter formatter = new BinaryFormatter();
                 formatter.Binder = new ProjectBinder();
                 BinaryReader binReader;
-                String fn = filename;
 
-                System.IO.FileInfo file = new System.IO.FileInfo(fn);
+                System.IO.FileInfo file = new System.IO.FileInfo(filename);
 
                 if (file.IsReadOnly)
                 {
-                    binReader = new BinaryReader(new FileStream(fn, FileMode.Open, FileAccess.Read));
+                    binReader = new BinaryReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
                 }
                 else
                 {
-                    binReader = new BinaryReader(new FileStream(fn, FileMode.Open));
+                    binReader = new BinaryReader(new FileStream(filename, FileMode.Open));
                 }
 
                 try

@@ -159,8 +159,7 @@ namespace ProjectLib
         /// <returns></returns>
         public Task NewTask(User user)
         {
-            Task task = new Task(this.Id, "", user);
-            return task;
+            return new Task(this.Id, "", user);
         }
 
         /// <summary>

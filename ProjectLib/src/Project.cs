@@ -134,7 +134,7 @@ namespace ProjectLib
             ArrayList list = new ArrayList();
             foreach (KeyValuePair<Guid, BacklogItem> pair in _backlogs)
             {
-                BacklogItem item = pair.Value as BacklogItem;
+                BacklogItem item = pair.Value;
                 list.Add(item);
             }
             if (null != comparer)

@@ -270,8 +270,7 @@ namespace ProjectLib
 			}
 			else
 			{
-				TimeSpan t = new TimeSpan(0, null == _complexity ? 0 : _complexity.Minutes, 0);
-				return t;
+				return new TimeSpan(0, null == _complexity ? 0 : _complexity.Minutes, 0);
 			}
 		}
 
