@@ -35,24 +35,24 @@ namespace ProjectLib
         /// <returns></returns>
         public string GetRatingString(Task task, decimal low, decimal high)
         {
-            string highest = "Normal";
+            string rating = "Normal";
             if(task.Rating >= high) 
             {
-                highest = "Highest";
+                rating = "Highest";
             }
             else if(task.Rating > 0) 
             {
-                highest = "High";
+                rating = "High";
             }
             else if(task.Rating <= low) 
             {
-                highest = "Lowest";
+                rating = "Lowest";
             }
             else if(task.Rating < 0) 
             {
-                highest = "Low";
+                rating = "Low";
             }
-            return highest;
+            return rating;
         }
 
         /// <summary>
