@@ -179,7 +179,7 @@ namespace ProjectBasicReports
 
                 foreach (Task obj in _results)
                 {
-                    reportables.Add(obj as IReportable);
+                    reportables.Add(obj);
                 }
                 HTMLReportExporter exporter = new HTMLReportExporter();
                 exporter.ReportName = this.ReportName;

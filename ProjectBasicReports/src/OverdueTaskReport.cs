@@ -86,7 +86,7 @@ namespace ProjectBasicReports
             }
 
 
-            _listView = new ReportListView<Task>(_results, (Subscription)this);
+            _listView = new ReportListView<Task>(_results, this);
 
             _listView.LoadData();
 
