@@ -180,7 +180,7 @@ namespace ProjectBasicReports
                 _rsurface.PanelReportData.Controls.Add(_listView);
 
                 _rsurface.StatusStripControl.Items.Clear();
-                _rsurface.StatusStripControl.Items.Add(string.Format("Total: {0}", new object[] { _results.Count }));
+                _rsurface.StatusStripControl.Items.Add(string.Format("Total: {0}", _results.Count));
 
                 // an earlier run on this surface added these handlers: drop them before adding them again
                 _rsurface.ButtonPrint.Click -= new EventHandler(ButtonPrint_Click);
@@ -216,7 +216,7 @@ namespace ProjectBasicReports
             if (_listView != null) _listView.Results = _results;
 
             _rsurface.StatusStripControl.Items.Clear();
-            _rsurface.StatusStripControl.Items.Add(string.Format("Total: {0}", new object[] { _results.Count }));
+            _rsurface.StatusStripControl.Items.Add(string.Format("Total: {0}", _results.Count));
 
             return true;
         }
