@@ -173,8 +173,6 @@ namespace ProjectBasicReports
 
         public bool Report(ProjectManager manager, UserControl surface)
         {
-            bool ret = true;
-
             _rsurface = surface as ReportSurfaceControl;
 
             _rsurface.PanelReportData.Controls.Clear();
@@ -210,7 +208,7 @@ namespace ProjectBasicReports
 
             _rsurface.Report = this;
 
-            return ret;
+            return true;
         }
 
         public bool Refresh()

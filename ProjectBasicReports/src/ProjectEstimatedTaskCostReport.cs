@@ -148,7 +148,6 @@ namespace ProjectBasicReports
 
         public bool Report(ProjectManager manager, UserControl surface)
         {
-            bool rval = true;
             _rsurface = surface as ReportSurfaceControl;
             _rsurface.PanelReportData.Controls.Clear();
 
@@ -175,7 +174,7 @@ namespace ProjectBasicReports
             _rsurface.Seperator3.Visible = false;
             _rsurface.ExportToCSVButton.Visible = false;
             _rsurface.Report = this;
-            return rval;
+            return true;
         }
         public bool Refresh()
         {

@@ -243,9 +243,7 @@ namespace ProjectBasicReports
 
         public bool Print(ProjectManager manager)
         {
-            bool success = false;
-
-            return success;
+            return false;
         }
 
         public bool NeedsRefresh
