@@ -222,8 +222,8 @@ namespace ProjectBasicReports
         }
         #endregion
 
-        void IProjectReport.Subscribe(ISubscriber a) => base.Subscribe(a);
+        void IProjectReport.Subscribe(ISubscriber subscriber) => base.Subscribe(subscriber);
 
-        void IProjectReport.Unsubscribe(ISubscriber a) => base.Unsubscribe(a);
+        void IProjectReport.Unsubscribe(ISubscriber subscriber) => base.Unsubscribe(subscriber);
     }
 }
