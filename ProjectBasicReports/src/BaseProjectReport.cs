@@ -7,7 +7,8 @@ namespace ProjectBasicReports
 {
     /// <summary>
     /// Base of the reports: holds the manager and the rows of the last run, and passes bulk
-    /// changes to the subscribers so the host can refresh. Abstract, so the plug-in scan skips it.
+    /// changes to the subscribers so the host can refresh. It does not implement IProjectReport, so
+    /// the plug-in scan skips it.
     /// </summary>
     public abstract class BaseProjectReport<T> : Subscription
     {
