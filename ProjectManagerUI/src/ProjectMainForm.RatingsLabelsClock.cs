@@ -53,7 +53,6 @@ namespace ProjectManagerUI
 
                     if (answer == DialogResult.Yes)
                     {
-                        string site = Properties.Settings.Default.Website;
                         string link = "http://www.projects.example/downloads.html";
                         openSite(link);
                     }
@@ -309,22 +308,19 @@ namespace ProjectManagerUI
         private static void goToBuyPage()
         {
             string link = "http://www.projects.example/buy.html";
-            string site = link;
-            openSite(site);
+            openSite(link);
         }
 
         private static void goToHomePage()
         {
             string link = "http://www.projects.example";
-            string site = link;
-            openSite(site);
+            openSite(link);
         }
 
         private void supportAndForumToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string link = "http://www.projects.example/support.html";
-            string site = link;
-            openSite(site);
+            openSite(link);
         }
 
         private void listViewTasks_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
