@@ -157,13 +157,13 @@ namespace ProjectManagerUI
 
                     if (index >= 0 && index < (convList.Count - 1)) // not the last (bottom) milestone
                     {
-                        Milestone previous = convList[index + 1];
+                        Milestone next = convList[index + 1];
                         Milestone current = _manager.CurrentMilestone;
                         _manager.CurrentTask.Rating = 0; // reset the rating since you're moving down a level                        
                         // move it
                         List<Task> tasks = new List<Task>();
                         tasks.Add(_manager.CurrentTask);
-                        moveTaskToMilestoneOperation(previous, current, tasks);
+                        moveTaskToMilestoneOperation(next, current, tasks);
                     }
                 }
                 refreshTaskList();
