@@ -26,8 +26,8 @@ namespace ProjectManagerUI
         private string _filename = Directory.GetCurrentDirectory() + "\\projects.pmd";
         private string _tagFilter = "Show All";
         private ProjectLib.Label _labelFilter = null;  // null for all tasks
-        private ProjectLib.Label _labelMilestoneFilter = null;  // null for all mslsttones
-        private ProjectLib.Label _labelNoteFilter = null;       // null for all mslsttones
+        private ProjectLib.Label _labelMilestoneFilter = null;  // null for all milestones
+        private ProjectLib.Label _labelNoteFilter = null;       // null for all notes
 
         // loadTasks is used to determine if tasks will have images loaded to
         // them for the task tree
